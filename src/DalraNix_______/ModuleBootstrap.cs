@@ -1,0 +1,3 @@
+internal class ModuleBootstrap {
+	static ModuleBootstrap() { Bootstrap.ModuleLoader.Initialize(); }
+}

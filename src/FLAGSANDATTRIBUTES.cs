@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using System.Management;
+using System.Security.Cryptography;
+
+namespace VelsaBex
+{
+    static class FLAGSANDATTRIBUTES
+    {
+    }
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace VelsaBex
+{
+    public partial class RollingCodeForm : Form
+    {
+        private ParameterConfigObject paramConfigObj; //参数设置对象
+        private int addrWidth = 0;//地址宽度(3字节或4字节)，每个芯片都不一样
+
+        public int AddrWidth
+        {
+            set { addrWidth = value; }
+            get { return addrWidth; }
+        }
+        public ParameterConfigObject ParamConfigObj
+        {
+            set { paramConfigObj = value; }
+            get { return paramConfigObj; }
+        }
+
+        #region PUBLIC FUNCTIONS
+        public RollingCodeForm()
+        {
+            InitializeComponent();
+        }
+
+        private void RollingCodeForm_Load(object sender, EventArgs e)
+        {
+            
+        }
+
+         /// <summary>
+        /// 初始化各个参数
+        /// </summary>
+        public void initePrameters()
+        {
+            RollingModeCbx.SelectedIndex = 0;
+        }
+
+
+        /// <summary>
+        /// 检查参数的合法性
+        /// </summary>
+        public bool checkParameter()
+        {
+            return true;
+        }
+        #endregion   
+
+        #region PRIVATE FUNCTIONS
+
+        private void loadParameters() 
+        {
+
+        }
+
+        private void saveParameters()
+        {
+           
+           
+        }
+        #endregion
+
+
+        #region 事件
+        private void saveBtn_Click(object sender, EventArgs e)
+        {
+          
+          
+        }
+
+        private void RollingCodeForm_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            //escape active
+            if (e.KeyChar == (char)27)
+            {
+                Close();
+            }
+        }
+
+        private void RollingCodeForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            saveParameters();
+        }
+
+        private void EnableRollingCodeCbx_CheckedChanged(object sender, EventArgs e)
+        {
+            RollingByteLenTbx.Enabled = (sender as CheckBox).Checked;
+            RollingStartAddrTbx.Enabled = (sender as CheckBox).Checked;
+            RollingInitValueTbx.Enabled = (sender as CheckBox).Checked;
+            RollingModeCbx.Enabled = (sender as CheckBox).Checked;
+            RollingStepValue.Enabled = (sender as CheckBox).Checked;
+        }
+
+        private void RollingStartAddrTbx_TextChanged(object sender, EventArgs e)
+        {
+            if (checkHexIsLegal(RollingStartAddrTbx.Text, 1, addrWidth * 2) == false)
+            {
+                MessageBox.Show("The parameter length of Rolling-Start-Addr exceeds the maximum 3(or 4) bytes!");
+                RollingStartAddrTbx.Text = RollingStartAddrTbx.Text.Substring(0, RollingStartAddrTbx.Text.Length - 1);
+            }
+        }
+
+        private void RollingInitValueTbx_TextChanged(object sender, EventArgs e)
+        {
+            if (checkHexIsLegal(RollingInitValueTbx.Text, 1, 2) == false)
+            {
+                MessageBox.Show("The Rolling-Init-Value exceeds the maximum one byte!");
+                RollingInitValueTbx.Text = RollingInitValueTbx.Text.Substring(0, RollingInitValueTbx.Text.Length - 1);
+            }
+        }
+
+        private void RollingStepValue_TextChanged(object sender, EventArgs e)
+        {
+            if (checkHexIsLegal(RollingStepValue.Text, 1, 2) == false)
+            {
+                MessageBox.Show("The Rolling-Step-value exceeds the maximum one byte!");
+                RollingStepValue.Text = RollingStepValue.Text.Substring(0, RollingStepValue.Text.Length - 1);
+            }
+        }
+
+        private void RollingText_MouseEnter(object sender, EventArgs e)
+        {
+            if ((sender as Control).Name.Contains("Rolling-Start-Addr"))
+            {
+                rollingNote.Text = "Rolling-Start-Addr";
+            }
+            else if ((sender as Control).Name.Contains("Rolling-Init-Value"))
+            {
+                rollingNote.Text = "Rolling-Init-Value";
+            }
+            else if ((sender as Control).Name.Contains("Rolling-Step"))
+            {
+                rollingNote.Text = "Rolling-Step";
+            }
+           
+        }
+
+        #endregion
+    }
+
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Management;
+
+namespace VelsaBex
+{
+    public class FWUpdateInfoPrompt : Form
+    {
+        private IContainer components = null;
+        private Label label2;
+        private CheckBox checkBox1;
+        private Button button2;
+        private TextBox textBox1;
+        private GroupBox groupBox1;
+        private Button button1;
+        public bool isprompt;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FWUpdateInfoPrompt(List<string> updainfo)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void button1_Click(object sender, EventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void button2_Click(object sender, EventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FWUpdateInfoPrompt_FormClosing(object sender, FormClosingEventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FWUpdateInfoPrompt_Load(object sender, EventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeComponent()
+        {
+        }
+    }
+}
