@@ -425,22 +425,22 @@ namespace VelsaBex
                 }
                 for (int i = 0; i < addrlist.Count; i++)
                 {
-                    buffer[0x50 + i * 16] = (byte)(addrlist[i].addressStart);
-                    buffer[0x50 + i * 16 + 1] = (byte)(addrlist[i].addressStart >> 8);
-                    buffer[0x50 + i * 16 + 2] = (byte)(addrlist[i].addressStart >> 16);
-                    buffer[0x50 + i * 16 + 3] = (byte)(addrlist[i].addressStart >> 24);
+                    buffer[0x50 + i * 16] = (byte)(addrlist[i].AddressStart);
+                    buffer[0x50 + i * 16 + 1] = (byte)(addrlist[i].AddressStart >> 8);
+                    buffer[0x50 + i * 16 + 2] = (byte)(addrlist[i].AddressStart >> 16);
+                    buffer[0x50 + i * 16 + 3] = (byte)(addrlist[i].AddressStart >> 24);
 
-                    buffer[0x50 + i * 16 + 4] = (byte)(addrlist[i].addressEnd);
-                    buffer[0x50 + i * 16 + 5] = (byte)(addrlist[i].addressEnd >> 8);
-                    buffer[0x50 + i * 16 + 6] = (byte)(addrlist[i].addressEnd >> 16);
-                    buffer[0x50 + i * 16 + 7] = (byte)(addrlist[i].addressEnd >> 24);
+                    buffer[0x50 + i * 16 + 4] = (byte)(addrlist[i].AddressEnd);
+                    buffer[0x50 + i * 16 + 5] = (byte)(addrlist[i].AddressEnd >> 8);
+                    buffer[0x50 + i * 16 + 6] = (byte)(addrlist[i].AddressEnd >> 16);
+                    buffer[0x50 + i * 16 + 7] = (byte)(addrlist[i].AddressEnd >> 24);
 
                     buffer[0x50 + i * 16 + 8] = 1;
 
-                    buffer[0x50 + i * 16 + 12] = (byte)(addrlist[i].addressInit);
-                    buffer[0x50 + i * 16 + 13] = (byte)(addrlist[i].addressInit >> 8);
-                    buffer[0x50 + i * 16 + 14] = (byte)(addrlist[i].addressInit >> 16);
-                    buffer[0x50 + i * 16 + 15] = (byte)(addrlist[i].addressInit >> 24);
+                    buffer[0x50 + i * 16 + 12] = (byte)(addrlist[i].AddressInit);
+                    buffer[0x50 + i * 16 + 13] = (byte)(addrlist[i].AddressInit >> 8);
+                    buffer[0x50 + i * 16 + 14] = (byte)(addrlist[i].AddressInit >> 16);
+                    buffer[0x50 + i * 16 + 15] = (byte)(addrlist[i].AddressInit >> 24);
                 }
             }
             else
@@ -494,11 +494,11 @@ namespace VelsaBex
 
                 for (int i = 0; i < addrlist.Count; i++)
                 {
-                    sfs = new FileStream(addrlist[i].fileName, FileMode.Open);
+                    sfs = new FileStream(addrlist[i].Name, FileMode.Open);
 
-                    if (sfs.Length < (addrlist[i].addressEnd - addrlist[i].addressStart + 1))
+                    if (sfs.Length < (addrlist[i].AddressEnd - addrlist[i].AddressStart + 1))
                     {
-                        for (; sfs.Length < (addrlist[i].addressEnd - addrlist[i].addressStart + 1); )
+                        for (; sfs.Length < (addrlist[i].AddressEnd - addrlist[i].AddressStart + 1); )
                         {
                             DialogResult s = MessageBox.Show(String.Format(this.commandManager.GetCommand("EDIT_DLGPD5").Desc[LanguageType], sfs.Length.ToString("X8")), this.commandManager.GetCommand("TIP_TILTE").Desc[LanguageType], MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
 
@@ -515,9 +515,9 @@ namespace VelsaBex
                         }
                     }
                     fileRes = true;
-                    sfs.Read(sbuffer, (0xc0 + 16 * i), (int)(addrlist[i].addressEnd - addrlist[i].addressStart + 1));
+                    sfs.Read(sbuffer, (0xc0 + 16 * i), (int)(addrlist[i].AddressEnd - addrlist[i].AddressStart + 1));
                     sfs.Close();
-                    totalLength += (int)(addrlist[i].addressEnd - addrlist[i].addressStart + 1);
+                    totalLength += (int)(addrlist[i].AddressEnd - addrlist[i].AddressStart + 1);
                 }
             }
             fileRes = false;
@@ -572,27 +572,27 @@ namespace VelsaBex
             {
                 ParameterConfigObject.deviceId = (uint)(((Cmb_ICID.modelId << 16) | (Cmb_ICID.ICSeriesId << 8) | (Cmb_ICID.manufacturerId)) & 0x00ffffff);
             }
-            ParameterConfigObject.manufacturerSelect = (byte)_manufactureSelect;
-            ParameterConfigObject.ICSeriesSelect = (byte)_icSeriesSelect;
-            ParameterConfigObject.ICModelSelect = (ushort)_IcModelSelect;
-            ParameterConfigObject.removeReadProtectionBeforeProgrameMode = (byte)_readProtectSelect;
-            ParameterConfigObject.eraseTypeSelect = (byte)_eraseTypeSelect;
-            ParameterConfigObject.verifyProgramPerformedFlag = 0;
+            ParameterConfigObject.Manufacturer = (byte)_manufactureSelect;
+            ParameterConfigObject.IcSeries = (byte)_icSeriesSelect;
+            ParameterConfigObject.IcNum = (ushort)_IcModelSelect;
+            ParameterConfigObject.AutoRemoveReadProtEnabled = (byte)_readProtectSelect;
+            ParameterConfigObject.EraseType = (byte)_eraseTypeSelect;
+            ParameterConfigObject.NeedCheck = 0;
             if (_needCheck)
             {
-                ParameterConfigObject.verifyProgramPerformedFlag = 0x55aa;
+                ParameterConfigObject.NeedCheck = 0x55aa;
             }
-            ParameterConfigObject.programNumber = (uint)addrlist.Count;
-            ParameterConfigObject.swdProgrammingSpeed = this.cmb_SwdSpeed.SelectedIndex;
-            ParameterConfigObject.voltageLevel = (byte)this.cmb_VoltageLevel.SelectedIndex;
+            ParameterConfigObject.FileNo = (uint)addrlist.Count;
+            ParameterConfigObject.SwdSpeed = (byte)this.cmb_SwdSpeed.SelectedIndex;
+            ParameterConfigObject.VoltageLevel = (byte)this.cmb_VoltageLevel.SelectedIndex;
             for (i = 0; i < 4; ++i)
             {
                 ParameterConfigObject.programeAddr[i] = (byte)(addrlist.Count & 0xff);
                 ParameterConfigObject.programeAddrVerifyFlag = 0;
                 addrlist.Add(new addressValid());
-                addrlist[addrlist.Count - 1].addressStart = ParameterConfigObject.flashStartAddr;
-                addrlist[addrlist.Count - 1].addressEnd = ParameterConfigObject.eepromEndAddr;
-                addrlist[addrlist.Count - 1].addressInit = (ParameterConfigObject.flashStartAddr &
+                addrlist[addrlist.Count - 1].AddressStart = ParameterConfigObject.flashStartAddr;
+                addrlist[addrlist.Count - 1].AddressEnd = ParameterConfigObject.eepromEndAddr;
+                addrlist[addrlist.Count - 1].AddressInit = (ParameterConfigObject.flashStartAddr &
                     ((addrlist.Count <= 1) ? 0xffffffff : (0x55aa << 16)));
             }
         }
@@ -732,7 +732,7 @@ namespace VelsaBex
             for (int i = 0; i < fileListView.Items.Count; i++)
             {
                 //ADDRESS
-                if (sendCommand_CMD_SET_TRANSFER_DATA_ADDRESS(addrlist[i].addressStart, 5000) != 0x41)
+                if (sendCommand_CMD_SET_TRANSFER_DATA_ADDRESS(addrlist[i].AddressStart, 5000) != 0x41)
                 {
                     return 0;
                 }
@@ -1077,7 +1077,7 @@ namespace VelsaBex
             cmb_SwdSpeed.SelectedIndex = _swdSpeed;
             cmb_VoltageLevel.SelectedIndex = _voltageLevel;
             cb_isConfigRead.Checked = manageProtocal.isConfigRead;
-            this.txb_ConfigNote.Text = System.Text.ASCIIEncoding.UTF8.GetString(this.ParameterConfigObject.configNote);
+            this.txb_ConfigNote.Text = System.Text.ASCIIEncoding.UTF8.GetString(this.ParameterConfigObject.ConfigReadNote);
         }
         private void DefaultConfig()
         {
@@ -1764,7 +1764,7 @@ namespace VelsaBex
                                 passed = true;
                             }
                         }
-                        if ((ParameterConfigObject.verifyProgramPerformedFlag == 0x5aa5) && (passed))
+                        if ((ParameterConfigObject.NeedCheck == 0x5aa5) && (passed))
                         {
                             if ((DialogResult.Cancel == MessageBox.Show(string.Concat(commandManager.GetCommand("MAIN_OPTINFO").Desc[LanguageType], "（OptionByte：AUTORUN）"), this.commandManager.GetCommand("TIP_TILTE").Desc[LanguageType], MessageBoxButtons.OKCancel)))
                             {
@@ -1898,11 +1898,11 @@ namespace VelsaBex
             {
                 if (txb_ConfigNote.Text.Length <= 18)
                 {
-                    ParameterConfigObject.configNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text);
+                    ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text);
                 }
                 else
                 {
-                    ParameterConfigObject.configNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text.Substring(txb_ConfigNote.Text.Length - 18, 18));
+                    ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text.Substring(txb_ConfigNote.Text.Length - 18, 18));
                     MessageTip(commandManager.GetCommand("TIP_CONFIGNOTE").Desc[LanguageType], commandManager.GetCommand("TIP_HINT").Desc[LanguageType], "OK");
                 }
             }
@@ -1910,11 +1910,11 @@ namespace VelsaBex
             {
                 if (txb_ConfigNote.Text.Length <= 3)
                 {
-                    ParameterConfigObject.configNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text);
+                    ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text);
                 }
                 else
                 {
-                    ParameterConfigObject.configNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text.Substring(txb_ConfigNote.Text.Length - 3, 3));
+                    ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text.Substring(txb_ConfigNote.Text.Length - 3, 3));
                     MessageTip(commandManager.GetCommand("TIP_CONFIGNOTE").Desc[LanguageType], commandManager.GetCommand("TIP_HINT").Desc[LanguageType], "OK");
                 }
             }
@@ -1965,16 +1965,16 @@ namespace VelsaBex
 
         private bool remoteFileAnalysis()
         {
-            sendEntity.reportID = 0x08;
+            sendEntity.Header = 0x08;
             if (this.manageProtocal.isbootloader == false)
             {
-                sendEntity.cmd = (byte)Downloader.CMD_BA[(int)Downloader.CMD_BAIndex.SET_REMOTEFILEINFO];
+                sendEntity.FunctionType = (byte)Downloader.CMD_BA[(int)Downloader.CMD_BAIndex.SET_REMOTEFILEINFO];
             }
             else
             {
-                sendEntity.cmd = (byte)Downloader.CMD_BootLoader[(int)Downloader.CMD_BootLoaderIndex.SET_REMOTEFILEINFO];
+                sendEntity.FunctionType = (byte)Downloader.CMD_BootLoader[(int)Downloader.CMD_BootLoaderIndex.SET_REMOTEFILEINFO];
             }
-            sendEntity.parameters = new byte[8] { 0x01, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
+            sendEntity.ParameterArray = new byte[8] { 0x01, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             if (sendCommand(10000) != 0x41)
             {
                 return false;
@@ -1984,16 +1984,16 @@ namespace VelsaBex
 
         private int RemoteFileAnalysis()
         {
-            sendEntity.reportID = 0x08;
+            sendEntity.Header = 0x08;
             if (this.manageProtocal.isbootloader == false)
             {
-                sendEntity.cmd = (byte)Downloader.CMD_BA[(int)Downloader.CMD_BAIndex.SET_REMOTEFILEINFO];
+                sendEntity.FunctionType = (byte)Downloader.CMD_BA[(int)Downloader.CMD_BAIndex.SET_REMOTEFILEINFO];
             }
             else
             {
-                sendEntity.cmd = (byte)Downloader.CMD_BootLoader[(int)Downloader.CMD_BootLoaderIndex.SET_REMOTEFILEINFO];
+                sendEntity.FunctionType = (byte)Downloader.CMD_BootLoader[(int)Downloader.CMD_BootLoaderIndex.SET_REMOTEFILEINFO];
             }
-            sendEntity.parameters = new byte[8] { 0x01, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
+            sendEntity.ParameterArray = new byte[8] { 0x01, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             return sendCommand(10000);
         }
 
@@ -2085,25 +2085,25 @@ namespace VelsaBex
 
         private void button1_Click(object sender, EventArgs e)
         {
-            sendEntity.reportID = 0x08;
-            sendEntity.cmd = 0xBB;
-            sendEntity.parameters = null;
+            sendEntity.Header = 0x08;
+            sendEntity.FunctionType = 0xBB;
+            sendEntity.ParameterArray = null;
             this.sendCommand(1000);
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            sendEntity.reportID = 0x08;
-            sendEntity.cmd = 0x49;
-            sendEntity.parameters = null;
+            sendEntity.Header = 0x08;
+            sendEntity.FunctionType = 0x49;
+            sendEntity.ParameterArray = null;
             this.sendCommand(1000);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            sendEntity.reportID = 0x08;
-            sendEntity.cmd = 0xB6;
-            sendEntity.parameters = null;
+            sendEntity.Header = 0x08;
+            sendEntity.FunctionType = 0xB6;
+            sendEntity.ParameterArray = null;
             this.sendCommand(1000);
         }
 
@@ -2131,9 +2131,9 @@ namespace VelsaBex
 
         private void button7_Click(object sender, EventArgs e)
         {
-            sendEntity.reportID = 0x08;
-            sendEntity.cmd = 0x36;
-            sendEntity.parameters = new byte[1] { 0x01 };
+            sendEntity.Header = 0x08;
+            sendEntity.FunctionType = 0x36;
+            sendEntity.ParameterArray = new byte[1] { 0x01 };
             this.sendCommand(1000);
         }
         public void GetBaseInfo()
@@ -2170,8 +2170,8 @@ namespace VelsaBex
                     getOptionByteAddr();
                 }
                 sendQueryCommandNoParameters((byte)Downloader.CMD_BA[(int)Downloader.CMD_BAIndex.GET_MCUFLAGS], this.commandTimeout);
-                this._manufactureSelect = ParameterConfigObject.manufacturerSelect;
-                this._icSeriesSelect = ParameterConfigObject.ICSeriesSelect;
+                this._manufactureSelect = ParameterConfigObject.Manufacturer;
+                this._icSeriesSelect = ParameterConfigObject.IcSeries;
                 if (ParameterConfigObject.deviceId != 0xffffffff)
                 {
                     Cmb_ICID = new Cmb_ICID((byte)(this.ParameterConfigObject.deviceId >> 24), (byte)((this.ParameterConfigObject.deviceId >> 16) & 0xff),
@@ -2179,17 +2179,17 @@ namespace VelsaBex
                     this.ICModelSelect_Index = 0;
 
                 }
-                _eraseTypeSelect = ParameterConfigObject.eraseTypeSelect;
-                _readProtectSelect = ParameterConfigObject.readProtectSelect;
-                _needCheck = ParameterConfigObject.verifyProgramPerformedFlag != 0;
-                _autoRemoveReadProt = ParameterConfigObject.removeReadProtectionBeforeProgrameMode != 0;
-                _autoStartPrograme = ParameterConfigObject.autoStartPrograme != 0;
-                _autoRun = ParameterConfigObject.autoRunAfterPrograme != 0;
-                _enableProgrameTime = ParameterConfigObject.enableProgrameTime != 0;
-                _programeTimes = (int)ParameterConfigObject.programeTimes;
-                _swdSpeed = ParameterConfigObject.swdProgrammingSpeed;
-                _voltageLevel = ParameterConfigObject.voltageLevel;
-                this.manageProtocal.isConfigRead = (ParameterConfigObject.isConfigRead == 0x01);
+                _eraseTypeSelect = ParameterConfigObject.EraseType;
+                _readProtectSelect = ParameterConfigObject.ReadProtLevel;
+                _needCheck = ParameterConfigObject.NeedCheck != 0;
+                _autoRemoveReadProt = ParameterConfigObject.AutoRemoveReadProtEnabled != 0;
+                _autoStartPrograme = ParameterConfigObject.AutoStartProgrameEnabled != 0;
+                _autoRun = ParameterConfigObject.AutoRunAfterDownloadEnabled != 0;
+                _enableProgrameTime = ParameterConfigObject.ProgrameTimesEnabled != 0;
+                _programeTimes = (int)ParameterConfigObject.ProgrameTimes;
+                _swdSpeed = ParameterConfigObject.SwdSpeed;
+                _voltageLevel = ParameterConfigObject.VoltageLevel;
+                this.manageProtocal.isConfigRead = (ParameterConfigObject.IsConfigRead == 0x01);
                 SynConfig();
                 SynConfigIC();
                 if ((this.manageProtocal.isbootloader == true) || (DevType == (int)Downloader.DevType.Pro_Hid && commandManager.GetCommand("SETTING_PAGE").Desc[LanguageType].Length == 0))
@@ -2197,7 +2197,7 @@ namespace VelsaBex
                     SelectedDeviceIndex = this.deviceLists.FindString(this.commandManager.GetCommand("MAIN_DEVICE_BOOTLOADER").Desc[LanguageType]);
                     this.deviceLists.SelectedIndex = this.SelectedDeviceIndex;
                     Cmb_ICID = new Cmb_ICID();
-                    this.ParameterConfigObject.configNote = System.Text.ASCIIEncoding.UTF8.GetBytes("BOOTLOADER");
+                    this.ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes("BOOTLOADER");
                 }
                 else
                 {
@@ -2243,7 +2243,7 @@ namespace VelsaBex
                     this.appendLog(0, 10, String.Format(commandManager.GetCommand("VIEW_FIRMWARE_TYPE").Desc[LanguageType]));
                 }
                 this.txb_ConfigNote.Text =
-                System.Text.ASCIIEncoding.UTF8.GetString((byte[])this.ParameterConfigObject.configNote.Clone());
+                System.Text.ASCIIEncoding.UTF8.GetString((byte[])this.ParameterConfigObject.ConfigReadNote.Clone());
             }
             catch (Exception ex)
             {
@@ -2329,7 +2329,7 @@ namespace VelsaBex
             }
             this.ParameterConfigObject = new ParameterConfigObject(this.commandManager);
             addfilesback = this.addFilesATK(Application.StartupPath + "\\downloadfile\\SECURE.bin");
-            if (this.ParameterConfigObject.verifyProgramPerformedFlag == 0x55AA)
+            if (this.ParameterConfigObject.NeedCheck == 0x55AA)
             {
                 NeedCheckCbx.Checked = true;
             }
@@ -2339,7 +2339,7 @@ namespace VelsaBex
             }
             if (addfilesback == 0)
             {
-                ParameterConfigObject.programNumber = 0;
+                ParameterConfigObject.FileNo = 0;
                 this.fileListViewManager.FileInfos.Clear();
             }
         }

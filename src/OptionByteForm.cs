@@ -21,7 +21,7 @@ namespace VelsaBex
         public OptionByteForm(MainForm mf)
         {
             this.InitializeComponent();
-            this.paramConfigObj = mf.ParamConfigObj;
+            this.paramConfigObj = mf.ParameterConfigObject;
             this.mainform = mf;
         }
         private void OptionByteForm_Load(object sender, EventArgs e)
@@ -31,7 +31,7 @@ namespace VelsaBex
         }
         private void loadParameters()
         {
-            if (this.paramConfigObj.ByteAddrEnable == 1)
+            if (this.paramConfigObj.ByteAddrEnagble == 1)
             {
                 this.cb_ByteAddEnable.Checked = true;
             }
@@ -51,7 +51,7 @@ namespace VelsaBex
             /* 读取地址值 */
             for (int i = 0; i < DefaultByteAddrList.Count; i++)
             {
-                addrValue[DefaultByteAddrList[i].Bit] = DefaultByteAddrList[i].Value;
+                addrValue[DefaultByteAddrList[i].Bit] = DefaultByteAddrList[i].ByteValue;
                 enable[DefaultByteAddrList[i].Seating] = this.paramConfigObj.ByteAddrEnableObject[i];
             }
             for (int m = 0; m < this.paramConfigObj.ByteAddrDescribe.Count; m++)
@@ -176,7 +176,7 @@ namespace VelsaBex
             uint[] optionValue = new uint[20];  
             for(int i = 0; i < DefaultByteAddrList.Count; i++)
             {
-                optionValue[DefaultByteAddrList[i].Seating] = DefaultByteAddrList[i].Value;
+                optionValue[DefaultByteAddrList[i].Seating] = DefaultByteAddrList[i].ByteValue;
             }
             uint one = 0x0;         // 每一行的读到的值
             uint tmp = 0x0;         // 备用
@@ -203,7 +203,7 @@ namespace VelsaBex
             /*  存储对应的值到文件 */
             for (int i = 0; i < DefaultByteAddrList.Count; i++)
             {
-                DefaultByteAddrList[i].Value = optionValue[DefaultByteAddrList[i].Seating];
+                DefaultByteAddrList[i].ByteValue = optionValue[DefaultByteAddrList[i].Seating];
             }
             mainform.DefaultByteAddrList = DefaultByteAddrList;
             try
@@ -300,11 +300,11 @@ namespace VelsaBex
             /* Option位使能状态 */
             if(this.cb_ByteAddEnable.Checked)
             {
-                this.paramConfigObj.ByteAddrEnable = 1;
+                this.paramConfigObj.ByteAddrEnagble = 1;
             }
             else
             {
-                this.paramConfigObj.ByteAddrEnable = 0;
+                this.paramConfigObj.ByteAddrEnagble = 0;
             }
             return true;
         }

@@ -52,6 +52,34 @@ namespace VelsaBex
             set { paramConfigObj = value; }
         }
 
+        public int LanguageType
+        {
+            get { return MainForm.LanguageType; }
+        }
+
+        /// <summary>
+        /// UID加密使能状态
+        /// </summary>
+        public int Enable
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
+        /// UID存储起始地址
+        /// </summary>
+        public uint remosterAddr
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
+        /// 关闭UID加密
+        /// </summary>
+        public void OFF()
+        {
+        }
+
         public UidEncryptionForm()
         {
             InitializeComponent();

@@ -2,9 +2,11 @@ namespace VelsaBex
 {
 	internal class addressValid
 	{
-		public ulong AddressStart { get; set; }
+		public uint AddressStart { get; set; }
 
-		public ulong AddressEnd { get; set; }
+		public uint AddressEnd { get; set; }
+
+		public uint AddressInit { get; set; }
 
 		public string Name { get; set; }
 	}

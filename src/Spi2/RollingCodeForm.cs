@@ -20,6 +20,22 @@ namespace VelsaBex
             get { return paramConfigObj; }
         }
 
+        /// <summary>
+        /// 滚动码使能状态
+        /// </summary>
+        public int Enable
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
+        /// 滚动码起始地址
+        /// </summary>
+        public uint rollCode
+        {
+            get { return 0; }
+        }
+
         #region PUBLIC FUNCTIONS
         public RollingCodeForm()
         {
@@ -96,7 +112,7 @@ namespace VelsaBex
 
         private void RollingStartAddrTbx_TextChanged(object sender, EventArgs e)
         {
-            if (checkHexIsLegal(RollingStartAddrTbx.Text, 1, addrWidth * 2) == false)
+            if (ControlUtils.checkHexNumberValue(RollingStartAddrTbx.Text, 1, addrWidth * 2) == false)
             {
                 MessageBox.Show("The parameter length of Rolling-Start-Addr exceeds the maximum 3(or 4) bytes!");
                 RollingStartAddrTbx.Text = RollingStartAddrTbx.Text.Substring(0, RollingStartAddrTbx.Text.Length - 1);
@@ -105,7 +121,7 @@ namespace VelsaBex
 
         private void RollingInitValueTbx_TextChanged(object sender, EventArgs e)
         {
-            if (checkHexIsLegal(RollingInitValueTbx.Text, 1, 2) == false)
+            if (ControlUtils.checkHexNumberValue(RollingInitValueTbx.Text, 1, 2) == false)
             {
                 MessageBox.Show("The Rolling-Init-Value exceeds the maximum one byte!");
                 RollingInitValueTbx.Text = RollingInitValueTbx.Text.Substring(0, RollingInitValueTbx.Text.Length - 1);
@@ -114,7 +130,7 @@ namespace VelsaBex
 
         private void RollingStepValue_TextChanged(object sender, EventArgs e)
         {
-            if (checkHexIsLegal(RollingStepValue.Text, 1, 2) == false)
+            if (ControlUtils.checkHexNumberValue(RollingStepValue.Text, 1, 2) == false)
             {
                 MessageBox.Show("The Rolling-Step-value exceeds the maximum one byte!");
                 RollingStepValue.Text = RollingStepValue.Text.Substring(0, RollingStepValue.Text.Length - 1);

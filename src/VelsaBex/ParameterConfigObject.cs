@@ -53,11 +53,11 @@ namespace VelsaBex
 
         private ushort icNum;
 
-        private byte needCheck;
+        private ushort needCheck;
         /// <summary>
         /// 是否校验
         /// </summary>
-        public byte NeedCheck
+        public ushort NeedCheck
         {
             get { return needCheck; }
             set { needCheck = value; }
@@ -500,9 +500,9 @@ namespace VelsaBex
             set { configReadNoteLenght = value; }
         }
 
-        private List<byte> configReadNote;
+        private byte[] configReadNote;
 
-        public List<byte> ConfigReadNote
+        public byte[] ConfigReadNote
         {
             get { return configReadNote; }
             set { configReadNote = value; }
@@ -728,5 +728,67 @@ namespace VelsaBex
         public byte UidRandonAfterEnable { get; set; }
         public uint UidRandonBeforeSize { get; set; }
         public uint UidRandonAfterSize { get; set; }
+
+        public ParameterConfigObject(CommandManager commandManager)
+        {
+            LanguageTypeObj = MainForm.LanguageType == 0 ? LanguageType.Chinese : LanguageType.English;
+            UidConstant = new byte[12];
+            UIDConfig = new byte[8];
+            UidRangeStart = new byte[12];
+            UidRangeEnd = new byte[12];
+            ConfigReadNote = new byte[0];
+            ByteAddrList = new List<ByteAddrInfo>();
+            ByteAddrDescribe = new List<ByteAddrDescribe>();
+            ByteAddrEnableObject = new uint[20];
+            protectAreaGroup = new List<ProtectArea>();
+            programeAddr = new byte[4];
+            AddrWidth = 32;
+        }
+
+        /// <summary>
+        /// 芯片ID: 型号 &lt;&lt; 16 | 系列 &lt;&lt; 8 | 厂商
+        /// </summary>
+        public uint deviceId { get; set; }
+
+        public byte[] programeAddr { get; set; }
+
+        public uint programeAddrVerifyFlag { get; set; }
+
+        public uint flashStartAddr { get; set; }
+
+        public uint eepromEndAddr { get; set; }
+
+        public uint optionByte { get; set; }
+
+        public List<ProtectArea> protectAreaGroup { get; set; }
+
+        /// <summary>
+        /// UID加密配置: 使能, 模式, 算法, 长度, 起始地址(4字节)
+        /// </summary>
+        public byte[] UIDConfig { get; set; }
+
+        /// <summary>
+        /// 芯片地址宽度(位)
+        /// </summary>
+        public int AddrWidth { get; set; }
+
+        public LanguageType LanguageTypeObj { get; set; }
+
+        /// <summary>
+        /// Option字节 每个地址的使能
+        /// </summary>
+        public uint[] ByteAddrEnableObject { get; set; }
+
+        /// <summary>
+        /// Option字节 每一行的描述
+        /// </summary>
+        public List<ByteAddrDescribe> ByteAddrDescribe { get; set; }
+
+        /// <summary>
+        /// 恢复当前芯片默认的Option字节
+        /// </summary>
+        public void ReadArithmeticOperationByteAddr()
+        {
+        }
     }
 }

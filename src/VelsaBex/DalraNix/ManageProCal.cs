@@ -2,7 +2,7 @@ using System;
 
 namespace VelsaBex
 {
-    class ManageProtocal
+    partial class ManageProtocal
     {
         private Object sendEntity = null;
         public FrameEntity SendEntity
@@ -111,5 +111,55 @@ namespace VelsaBex
             return false;
         }
 
+    }
+}
+
+namespace VelsaBex
+{
+    /// <summary>
+    /// 设备状态
+    /// </summary>
+    class DevStatus
+    {
+        /// <summary>
+        /// 固件版本
+        /// </summary>
+        public uint FirewareVersion { get; set; }
+        public byte HardwareVersion { get; set; }
+        public byte FileCount { get; set; }
+        public byte ProductionNameSize { get; set; }
+    }
+
+    partial class ManageProtocal
+    {
+        public DevStatus devStatus = new DevStatus();
+        public bool isConfigRead = false;
+        public bool isbootloader = false;
+        protected CommandManager commandManager;
+        protected MainForm mainForm;
+    }
+
+    /// <summary>
+    /// Mini 下载器 (64 字节报告)
+    /// </summary>
+    class ManageProtocal_mini : ManageProtocal
+    {
+        public ManageProtocal_mini(CommandManager commandManager, MainForm mainForm)
+        {
+            this.commandManager = commandManager;
+            this.mainForm = mainForm;
+        }
+    }
+
+    /// <summary>
+    /// Pro 下载器
+    /// </summary>
+    class ManageProtocal_pro : ManageProtocal
+    {
+        public ManageProtocal_pro(CommandManager commandManager, MainForm mainForm)
+        {
+            this.commandManager = commandManager;
+            this.mainForm = mainForm;
+        }
     }
 }

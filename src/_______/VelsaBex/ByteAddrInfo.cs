@@ -15,6 +15,14 @@ namespace VelsaBex
         /// 字节值(set方法用于反序列化)
         /// </summary>
         public UInt32 ByteValue { get; set; }
+        /// <summary>
+        /// 在Option字节值表中的序号
+        /// </summary>
+        public int Bit { get; set; }
+        /// <summary>
+        /// 在使能表中的序号
+        /// </summary>
+        public int Seating { get; set; }
 
         public ByteAddrInfo()
         {
