@@ -52,6 +52,7 @@ namespace VelsaBex
         public const byte CMD_SET_TRANSFER_DATA_ADDRESS = 0x50;
         public const byte CMD_UPLOAD_FIRMWARE_DATA = 0x52;
         public const byte CMD_SET_CURRENT_TRANSMISSION_PACAKGE_FIRMWARE_SUMCHECK = 0x54;
+        public const byte CMD_SET_FIRMWARE_NAME = 0x56;
         public const byte CMD_GET_FIRMWARE_INFO = 0x57;
         public const byte CMD_UPLOAD_DEVICE_FIRMWARE = 0x5A;
 

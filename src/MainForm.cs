@@ -736,6 +736,10 @@ namespace VelsaBex
                 {
                     return 0;
                 }
+                if (sendSetCommand(CMD.CMD_SET_FIRMWARE_NAME, Encoding.UTF8.GetBytes(fileListView.Items[i].SubItems[1].Text)) != 0x41)
+                {
+                    return 0;
+                }
 
                 FileStream fs = new FileStream(fileListViewManager.FileInfos[i].file, FileMode.Open);
 

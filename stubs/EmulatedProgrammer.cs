@@ -37,6 +37,7 @@ namespace VelsaBex
         public class StoredFile
         {
             public uint StartAddr;
+            public string Name = "";
             public List<byte> Data = new List<byte>();
             public uint CheckSum;
             public ulong Date;
@@ -96,6 +97,13 @@ namespace VelsaBex
                 case CMD.CMD_SET_TRANSFER_DATA_ADDRESS:
                     receiving = new StoredFile();
                     receiving.StartAddr = BitConverter.ToUInt32(param, 0);
+                    return true;
+                case CMD.CMD_SET_FIRMWARE_NAME:
+                    if (receiving == null)
+                    {
+                        return false;
+                    }
+                    receiving.Name = System.Text.Encoding.UTF8.GetString(param).TrimEnd('\0');
                     return true;
                 case CMD.CMD_UPLOAD_FIRMWARE_DATA:
                     if (receiving == null)
@@ -172,7 +180,7 @@ namespace VelsaBex
             return handled;
         }
 
-        /// <summary>param[0] = file index; answer: count, start(4), size(4), checksum(4), date(8)</summary>
+        /// <summary>param[0] = file index; answer: count, start(4), size(4), checksum(4), date(8), name(UTF-8, rest)</summary>
         private bool GetFileInfo(byte[] param)
         {
             int index = param.Length > 0 ? param[0] : 0;
@@ -184,6 +192,9 @@ namespace VelsaBex
                 BitConverter.GetBytes((uint)Files[index].Data.Count).CopyTo(info, 5);
                 BitConverter.GetBytes(Files[index].CheckSum).CopyTo(info, 9);
                 BitConverter.GetBytes(Files[index].Date).CopyTo(info, 13);
+                byte[] name = System.Text.Encoding.UTF8.GetBytes(Files[index].Name);
+                Array.Resize(ref info, 21 + name.Length);
+                name.CopyTo(info, 21);
             }
             Fill(param, info);
             return true;
@@ -213,6 +224,7 @@ namespace VelsaBex
                 foreach (StoredFile f in Files)
                 {
                     w.Write(f.StartAddr);
+                    w.Write(f.Name);
                     w.Write(f.CheckSum);
                     w.Write(f.Date);
                     w.Write(f.Data.Count);
@@ -241,6 +253,7 @@ namespace VelsaBex
                 {
                     StoredFile f = new StoredFile();
                     f.StartAddr = r.ReadUInt32();
+                    f.Name = r.ReadString();
                     f.CheckSum = r.ReadUInt32();
                     f.Date = r.ReadUInt64();
                     f.Data.AddRange(r.ReadBytes(r.ReadInt32()));
