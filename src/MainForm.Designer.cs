@@ -307,6 +307,7 @@ namespace VelsaBex
             this.DevRemotListButton.TabIndex = 5;
             this.DevRemotListButton.Text = "Select Device";
             this.DevRemotListButton.UseVisualStyleBackColor = true;
+            this.DevRemotListButton.Click += new System.EventHandler(this.DevRemotListButton_Click);
             // 
             // btn_test
             // 
@@ -316,6 +317,7 @@ namespace VelsaBex
             this.btn_test.TabIndex = 6;
             this.btn_test.Text = "Test";
             this.btn_test.UseVisualStyleBackColor = true;
+            this.btn_test.Click += new System.EventHandler(this.btn_test_Click);
             // 
             // get_Version
             // 

@@ -113,6 +113,27 @@ namespace VelsaBex
         }
         #endregion
 
+        /// <summary>
+        /// 硬件信息: 控制器SN, 设备SN, 支持的芯片
+        /// </summary>
+        private void btn_test_Click(object sender, EventArgs e)
+        {
+            using (ProductInfoForm productInfoForm = new ProductInfoForm(this))
+            {
+                productInfoForm.load();
+                productInfoForm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 选择设备SN号
+        /// </summary>
+        private void DevRemotListButton_Click(object sender, EventArgs e)
+        {
+            this.bEditSN = true;
+            this.selectDevSN.ShowDialog(this);
+        }
+
         #region 收发
         /// <summary>
         /// 发送 sendEntity, 等待应答; 返回应答状态(0x41 成功), 失败返回 0
@@ -168,7 +189,7 @@ namespace VelsaBex
             {
                 sb.Append(b.ToString("X2") + " ");
             }
-            sb.Append(" [" + Encoding.ASCII.GetString(entity.ParameterArray).TrimEnd('\0') + "]");
+            sb.Append(" [" + Encoding.ASCII.GetString(entity.ParameterArray).TrimEnd('\0').Replace('\0', '.') + "]");
             this.txb_DebugReceive.AppendText(sb.ToString() + "\r\n");
         }
 

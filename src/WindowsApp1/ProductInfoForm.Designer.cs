@@ -49,6 +49,7 @@ namespace VelsaBex
             // 
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Controls.Add(this.RemoteSNTbx);
+            this.groupBox1.Controls.Add(this.btn_CopySN);
             this.groupBox1.Location = new System.Drawing.Point(6, 6);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(341, 84);
@@ -88,6 +89,9 @@ namespace VelsaBex
             this.groupBox5.Controls.Add(this.cb_STM8);
             this.groupBox5.Controls.Add(this.cb_STM32);
             this.groupBox5.Controls.Add(this.cb_GD32);
+            this.groupBox5.Controls.Add(this.label4);
+            this.groupBox5.Controls.Add(this.txb_DevSN);
+            this.groupBox5.Controls.Add(this.btn_CopyDevSN);
             this.groupBox5.Location = new System.Drawing.Point(4, 20);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(334, 411);
@@ -107,7 +111,7 @@ namespace VelsaBex
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(17, 20);
+            this.label4.Location = new System.Drawing.Point(17, 100);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(77, 12);
             this.label4.TabIndex = 1;
@@ -115,7 +119,7 @@ namespace VelsaBex
             // 
             // txb_DevSN
             // 
-            this.txb_DevSN.Location = new System.Drawing.Point(99, 17);
+            this.txb_DevSN.Location = new System.Drawing.Point(99, 97);
             this.txb_DevSN.Name = "txb_DevSN";
             this.txb_DevSN.Size = new System.Drawing.Size(168, 21);
             this.txb_DevSN.TabIndex = 3;
@@ -155,7 +159,7 @@ namespace VelsaBex
             // 
             // btn_CopyDevSN
             // 
-            this.btn_CopyDevSN.Location = new System.Drawing.Point(273, 16);
+            this.btn_CopyDevSN.Location = new System.Drawing.Point(255, 96);
             this.btn_CopyDevSN.Name = "btn_CopyDevSN";
             this.btn_CopyDevSN.Size = new System.Drawing.Size(74, 23);
             this.btn_CopyDevSN.TabIndex = 2;
