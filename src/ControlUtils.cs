@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Management;
 using System.Security.Cryptography;
@@ -33,7 +35,9 @@ namespace VelsaBex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool checkHexNumberValue(object number, int minLen, int maxLen)
         {
-            return true;
+            /* 空串可继续输入; 否则长度在[minLen, maxLen]内且全为16进制字符 */
+            string text = number.ToString();
+            return text.Length == 0 || (text.Length >= minLen && text.Length <= maxLen && text.All(Uri.IsHexDigit));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -19,7 +19,14 @@ namespace VelsaBex
         public ParameterConfigObject ParameterConfigObject
         {
             get { return parameterConfigObject; }
-            set { parameterConfigObject = value; }
+            set
+            {
+                parameterConfigObject = value;
+                this.optionByteForm.ParamConfigObj = value;
+                this.rollingCodeForm.ParamConfigObj = value;
+                this.uidEncryptionForm.ParamConfigObj = value;
+                this.uidRangeForm.ParamConfigObj = value;
+            }
         }
 
         public MainForm()
@@ -36,7 +43,6 @@ namespace VelsaBex
             this.gbDll = new GbDll();
             this.icInfoClass = new IcInfoClass();
             this.addrlist = new List<addressValid>();
-            this.ParameterConfigObject = new ParameterConfigObject(this.commandManager);
             this.manufacturerIDAll = new ManufacturerId();
             this.manufacturerIDAll.manufacturerId = 0xff;
             this.manufacturerIDAll.ICSeriesId = 0xff;
@@ -49,6 +55,8 @@ namespace VelsaBex
             this.downloadLogForm = new DownloadLogForm();
             this.firmwareUpdateForm = new FirmwareUpdateForm();
             this.optionByteForm = new OptionByteForm(this);
+            this.ParameterConfigObject = new ParameterConfigObject(this.commandManager);
+            this.ReadConfigData(this.INI_CONFIGPATH);
             this.Load += new EventHandler(this.MainForm_Load);
             this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
         }

@@ -96,6 +96,8 @@ namespace VelsaBex
             this.label9 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
+            this.text_UidEncryption = new System.Windows.Forms.Label();
+            this.text_UidRange = new System.Windows.Forms.Label();
             this.txb_DevRemot = new System.Windows.Forms.TextBox();
             this.btn_addRemote = new System.Windows.Forms.Button();
             this.ProgramBox = new System.Windows.Forms.GroupBox();
@@ -719,6 +721,7 @@ namespace VelsaBex
             this.text_OPTbyte.Size = new System.Drawing.Size(55, 12);
             this.text_OPTbyte.TabIndex = 9;
             this.text_OPTbyte.Text = "OPT bytes";
+            this.text_OPTbyte.Click += new System.EventHandler(this.text_OPTbyte_Click);
             // 
             // label13
             // 
@@ -909,6 +912,8 @@ namespace VelsaBex
             this.groupBox3.Controls.Add(this.label9);
             this.groupBox3.Controls.Add(this.label11);
             this.groupBox3.Controls.Add(this.label10);
+            this.groupBox3.Controls.Add(this.text_UidEncryption);
+            this.groupBox3.Controls.Add(this.text_UidRange);
             this.groupBox3.Controls.Add(this.txb_DevRemot);
             this.groupBox3.Controls.Add(this.btn_addRemote);
             this.groupBox3.Location = new System.Drawing.Point(342, 304);
@@ -921,11 +926,38 @@ namespace VelsaBex
             // label9
             // 
             this.label9.AutoSize = true;
+            this.label9.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.label9.ForeColor = System.Drawing.Color.Blue;
             this.label9.Location = new System.Drawing.Point(10, 24);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(79, 12);
             this.label9.TabIndex = 0;
             this.label9.Text = "Rolling code:";
+            this.label9.Click += new System.EventHandler(this.label9_Click);
+            // 
+            // text_UidEncryption
+            // 
+            this.text_UidEncryption.AutoSize = true;
+            this.text_UidEncryption.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.text_UidEncryption.ForeColor = System.Drawing.Color.Blue;
+            this.text_UidEncryption.Location = new System.Drawing.Point(200, 24);
+            this.text_UidEncryption.Name = "text_UidEncryption";
+            this.text_UidEncryption.Size = new System.Drawing.Size(89, 12);
+            this.text_UidEncryption.TabIndex = 5;
+            this.text_UidEncryption.Text = "UID encryption";
+            this.text_UidEncryption.Click += new System.EventHandler(this.text_UidEncryption_Click);
+            // 
+            // text_UidRange
+            // 
+            this.text_UidRange.AutoSize = true;
+            this.text_UidRange.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.text_UidRange.ForeColor = System.Drawing.Color.Blue;
+            this.text_UidRange.Location = new System.Drawing.Point(200, 48);
+            this.text_UidRange.Name = "text_UidRange";
+            this.text_UidRange.Size = new System.Drawing.Size(59, 12);
+            this.text_UidRange.TabIndex = 6;
+            this.text_UidRange.Text = "UID range";
+            this.text_UidRange.Click += new System.EventHandler(this.text_UidRange_Click);
             // 
             // label11
             // 
@@ -1315,6 +1347,8 @@ namespace VelsaBex
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label text_UidEncryption;
+        private System.Windows.Forms.Label text_UidRange;
         private System.Windows.Forms.TextBox txb_DevRemot;
         private System.Windows.Forms.Button btn_addRemote;
         private System.Windows.Forms.GroupBox ProgramBox;

@@ -62,7 +62,7 @@ namespace VelsaBex
         /// </summary>
         public int Enable
         {
-            get { return 0; }
+            get { return EnableUIDEncryptionCbx.Checked ? 1 : 0; }
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace VelsaBex
         /// </summary>
         public uint remosterAddr
         {
-            get { return 0; }
+            get { return UIDStartAddrTxb.Text.Length == 0 ? 0 : Convert.ToUInt32(UIDStartAddrTxb.Text, 16); }
         }
 
         /// <summary>
@@ -78,6 +78,7 @@ namespace VelsaBex
         /// </summary>
         public void OFF()
         {
+            EnableUIDEncryptionCbx.Checked = false;
         }
 
         public UidEncryptionForm()
@@ -171,7 +172,7 @@ namespace VelsaBex
 
             uint startAddr = ((uint)uidConfig[7] << 24) | ((uint)uidConfig[6] << 16) | ((uint)uidConfig[5] << 8) | (uint)uidConfig[4];
 
-            UIDStartAddrTxb.Text = "0x" + startAddr.ToString("X8");
+            UIDStartAddrTxb.Text = startAddr.ToString("X");
 
             if (uidConfig[3] == 0)
                 UIDPwdLenTbx.SelectedIndex = 0;

@@ -23,7 +23,7 @@ namespace VelsaBex.Tests
         static FormRunner()
         {
             string from = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string file in new[] { "config.xml", "DalraNixConfig.xml", "Language.xml", "downloadfile/SECURE.bin",
+            foreach (string file in new[] { "config.xml", "DalraNixConfig.xml", "Language.xml", "OptionByte.ini", "downloadfile/SECURE.bin",
                 "Resources_Pro/SetRead.Dat", "Resources_Pro/AutoRead", "Resources_Pro/Firmware.exe", "Resources_Pro/Read0.Dat", "Resources_Pro/Read1.Dat",
                 "Resources_Pro/Read2.Dat", "Resources_Pro/Read0_Eng.Dat", "Resources_Pro/Read1_Eng.Dat", "Resources_Pro/Read2_Eng.Dat" })
             {

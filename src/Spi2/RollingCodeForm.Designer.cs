@@ -82,6 +82,7 @@ namespace VelsaBex
             this.RollingByteLenTbx.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.RollingByteLenTbx.Enabled = false;
             this.RollingByteLenTbx.FormattingEnabled = true;
+            this.RollingByteLenTbx.Items.AddRange(new object[] { "1", "2", "3", "4" });
             this.RollingByteLenTbx.Location = new System.Drawing.Point(150, 48);
             this.RollingByteLenTbx.Name = "RollingByteLenTbx";
             this.RollingByteLenTbx.Size = new System.Drawing.Size(190, 20);
@@ -139,6 +140,7 @@ namespace VelsaBex
             this.RollingModeCbx.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.RollingModeCbx.Enabled = false;
             this.RollingModeCbx.FormattingEnabled = true;
+            this.RollingModeCbx.Items.AddRange(new object[] { "Add", "Subtract" });
             this.RollingModeCbx.Location = new System.Drawing.Point(150, 132);
             this.RollingModeCbx.Name = "RollingModeCbx";
             this.RollingModeCbx.Size = new System.Drawing.Size(190, 20);

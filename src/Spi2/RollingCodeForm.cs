@@ -25,7 +25,7 @@ namespace VelsaBex
         /// </summary>
         public int Enable
         {
-            get { return 0; }
+            get { return paramConfigObj.RollingCodeEnabled; }
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace VelsaBex
         /// </summary>
         public uint rollCode
         {
-            get { return 0; }
+            get { return paramConfigObj.RollingCodeStartAddr; }
         }
 
         #region PUBLIC FUNCTIONS
@@ -44,7 +44,7 @@ namespace VelsaBex
 
         private void RollingCodeForm_Load(object sender, EventArgs e)
         {
-            
+            loadParameters();
         }
 
          /// <summary>
@@ -61,7 +61,14 @@ namespace VelsaBex
         /// </summary>
         public bool checkParameter()
         {
-            return true;
+            string message = ControlUtils.checkHexNumberValue(RollingStartAddrTbx.Text, 1, addrWidth * 2) == false ? "The parameter length of Rolling-Start-Addr exceeds the maximum 3(or 4) bytes!"
+                : ControlUtils.checkHexNumberValue(RollingInitValueTbx.Text, 1, 2) == false ? "The Rolling-Init-Value exceeds the maximum one byte!"
+                : ControlUtils.checkHexNumberValue(RollingStepValue.Text, 1, 2) == false ? "The Rolling-Step-value exceeds the maximum one byte!" : null;
+            if (message != null)
+            {
+                MessageBox.Show(message);
+            }
+            return message == null;
         }
         #endregion   
 
@@ -69,13 +76,23 @@ namespace VelsaBex
 
         private void loadParameters() 
         {
-
+            EnableRollingCodeCbx.Checked = paramConfigObj.RollingCodeEnabled == 1;
+            RollingByteLenTbx.SelectedIndex = (paramConfigObj.RollingCodeLen >> 4) - 1;
+            RollingStartAddrTbx.Text = paramConfigObj.RollingCodeStartAddr.ToString("X");
+            RollingInitValueTbx.Text = paramConfigObj.RollingCodeInitVal.ToString("X");
+            RollingModeCbx.SelectedIndex = paramConfigObj.RollingCodeMode;
+            RollingStepValue.Text = paramConfigObj.RollingCodeStepVal.ToString("X");
         }
 
         private void saveParameters()
         {
-           
-           
+            paramConfigObj.RollingCodeEnabled = (byte)(EnableRollingCodeCbx.Checked ? 1 : 0);
+            //高4位字节数, 低4位16进制位数
+            paramConfigObj.RollingCodeLen = (byte)((RollingByteLenTbx.SelectedIndex + 1) * 0x12);
+            paramConfigObj.RollingCodeStartAddr = Convert.ToUInt32("0" + RollingStartAddrTbx.Text, 16);
+            paramConfigObj.RollingCodeInitVal = Convert.ToUInt32("0" + RollingInitValueTbx.Text, 16);
+            paramConfigObj.RollingCodeMode = (byte)RollingModeCbx.SelectedIndex;
+            paramConfigObj.RollingCodeStepVal = Convert.ToUInt32("0" + RollingStepValue.Text, 16);
         }
         #endregion
 
@@ -83,8 +100,10 @@ namespace VelsaBex
         #region 事件
         private void saveBtn_Click(object sender, EventArgs e)
         {
-          
-          
+            if (checkParameter() == false)
+                return;
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         private void RollingCodeForm_KeyPress(object sender, KeyPressEventArgs e)

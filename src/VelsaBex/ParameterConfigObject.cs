@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace VelsaBex
 {
@@ -789,6 +790,26 @@ namespace VelsaBex
         /// </summary>
         public void ReadArithmeticOperationByteAddr()
         {
+            ByteAddrList.Clear();
+            foreach (ByteAddrInfo info in new IcInfoClass().GetByteAddrInfo(Manufacturer, IcSeries, IcNum) ?? new List<ByteAddrInfo>())
+            {
+                ByteAddrList.Add(new ByteAddrInfo(info.ByteAddr, info.ByteValue));
+            }
+            ReadByteAddrDescribe();
+        }
+
+        /// <summary>
+        /// Option字节 每个字节一行: 地址与当前值
+        /// </summary>
+        public void ReadByteAddrDescribe()
+        {
+            ByteAddrDescribe.Clear();
+            for (int i = 0; i < ByteAddrList.Count; i++)
+            {
+                ByteAddrList[i].Bit = ByteAddrList[i].Seating = i;
+                ByteAddrDescribe.Add(new ByteAddrDescribe { addrValue = (uint)i, DescribeBit = 8, Describe = new List<string> { "0x" + ByteAddrList[i].ByteAddr.ToString("X4") },
+                    Value = Enumerable.Range(0, 256).Select(v => "0x" + v.ToString("X2")).ToList() });
+            }
         }
     }
 }

@@ -51,7 +51,8 @@ namespace VelsaBex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<ByteAddrInfo> GetByteAddrInfo(ushort ManufactorID, ushort IcSerialID, ushort IcModelID)
         {
-            return null;
+            IcModel model = IcModelList.Find(m => m.ManufactorID == ManufactorID && m.IcSerialID == IcSerialID && m.IcModelID == IcModelID);
+            return model == null ? null : model.OptionByteADDR;
         }
 
         static IcInfoClass()
