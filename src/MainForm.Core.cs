@@ -47,7 +47,7 @@ namespace VelsaBex
             this.remoteSNForm = new RemoteSNForm();
             this.selectDevSN = new SelectDevSNForm(this);
             this.downloadLogForm = new DownloadLogForm();
-            this.firmwareUpdateForm = new FirmwareUpdateForm();
+            this.firmwareUpdateForm = new FirmwareUpdateForm(this);
             this.optionByteForm = new OptionByteForm(this);
             this.Load += new EventHandler(this.MainForm_Load);
             this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
@@ -62,6 +62,7 @@ namespace VelsaBex
             this.SetFileListView();
             this.setMainformLanguage();
             this.loadManufacturer();
+            this.UpdateDevsList();
             this.LoadSetting();
             this.fileSendProgressInit();
             this.changeOpenCloseButtonStatus(false);

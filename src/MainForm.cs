@@ -151,7 +151,7 @@ namespace VelsaBex
         {
             string versionFilePath = "";
             string versionFileName = "";
-            string SystemUpdateFile = Application.StartupPath + "\\" + "SoftwareVersionInfo.xml";
+            string SystemUpdateFile = Application.StartupPath + "/" + "SoftwareVersionInfo.xml";
             UpdateInfo = new List<string>();
 
             //1.1版本之后，使用全局配置文件DalraNix.exe.config中新增SoftwareURLStr url路径配置
@@ -167,7 +167,7 @@ namespace VelsaBex
                 string readToEnd = srStreamReader.ReadToEnd();
 
 
-                string updatestr = Application.StartupPath + "\\" + "SoftwareVersionInfo.xml";
+                string updatestr = Application.StartupPath + "/" + "SoftwareVersionInfo.xml";
                 StringReader stream = new StringReader(readToEnd);
                 XmlDocument xml = new XmlDocument();
                 XmlDocument xmldl = new XmlDocument();
@@ -1293,8 +1293,8 @@ namespace VelsaBex
                     break;
                 }
             }
-            this.gbPath_DllFMNewFile = this.gFunc_FMInfo_File_CheckPath(this.gbPath_DIR_Device + "\\" + this.gbJsonParaObject.deviceType, ".bin");
-            this.gbPath_DllFMOldFile = this.gFunc_FMInfo_File_CheckPath(this.gbPath_DIR_Device + "\\Old_" + this.gbJsonParaObject.deviceType, ".bin");
+            this.gbPath_DllFMNewFile = this.gFunc_FMInfo_File_CheckPath(this.gbPath_DIR_Device + "/" + this.gbJsonParaObject.deviceType, ".bin");
+            this.gbPath_DllFMOldFile = this.gFunc_FMInfo_File_CheckPath(this.gbPath_DIR_Device + "/Old_" + this.gbJsonParaObject.deviceType, ".bin");
             if (this.gbPath_DllFMNewFile == "")
             {
                 this.MessageErrorAndClose(20);

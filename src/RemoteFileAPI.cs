@@ -20,11 +20,19 @@ namespace VelsaBex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static byte[] GetUrlFileToBytes(object Url) { return null; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void DownLoadBinFile(object Url, object FileName) { }
+        public static void DownLoadBinFile(object Url, object FileName)
+        {
+            SaveBinaryFile(System.Net.WebRequest.Create((string)Url).GetResponse(), FileName);
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static bool SaveBinaryFile(object response, object FileName)
         {
+            using (System.Net.WebResponse webResponse = (System.Net.WebResponse)response)
+            using (System.IO.FileStream file = System.IO.File.Create((string)FileName))
+            {
+                webResponse.GetResponseStream().CopyTo(file);
+            }
             return true;
         }
     }

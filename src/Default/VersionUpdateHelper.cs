@@ -1,7 +1,10 @@
+using System.IO;
+using System.Windows.Forms;
+
 namespace VelsaBex.Default.DalraNix
 {
     /// <summary>
-    /// 软件在线更新: 下载安装文件
+    /// 软件在线更新: 显示更新记录, 确认后把安装文件下载到程序目录
     /// </summary>
     class VersionUpdateHelper
     {
@@ -9,6 +12,10 @@ namespace VelsaBex.Default.DalraNix
 
         public void DoUpdate(string url)
         {
+            if (new SoftWareUpdatePrompt(it.UpdateInfo).ShowDialog(it) == DialogResult.OK)
+            {
+                RemoteFileAPI.DownLoadBinFile(url, Application.StartupPath + "/" + Path.GetFileName(url));
+            }
         }
     }
 }
