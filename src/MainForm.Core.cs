@@ -53,7 +53,7 @@ namespace VelsaBex
             this.remoteSNForm = new RemoteSNForm();
             this.selectDevSN = new SelectDevSNForm(this);
             this.downloadLogForm = new DownloadLogForm();
-            this.firmwareUpdateForm = new FirmwareUpdateForm();
+            this.firmwareUpdateForm = new FirmwareUpdateForm(this);
             this.optionByteForm = new OptionByteForm(this);
             this.ParameterConfigObject = new ParameterConfigObject(this.commandManager);
             this.ReadConfigData(this.INI_CONFIGPATH);
@@ -70,6 +70,7 @@ namespace VelsaBex
             this.SetFileListView();
             this.setMainformLanguage();
             this.loadManufacturer();
+            this.UpdateDevsList();
             this.LoadSetting();
             this.fileSendProgressInit();
             this.changeOpenCloseButtonStatus(false);
