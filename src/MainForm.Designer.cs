@@ -561,6 +561,7 @@ namespace VelsaBex
             this.NeedCheckCbx.TabIndex = 0;
             this.NeedCheckCbx.Text = "Verify after program";
             this.NeedCheckCbx.UseVisualStyleBackColor = true;
+            this.NeedCheckCbx.CheckedChanged += new System.EventHandler(this.NeedCheckCbx_CheckedChanged);
             // 
             // AutoRemoveReadProtCbx
             // 
@@ -582,6 +583,7 @@ namespace VelsaBex
             this.AutoStartProgrameCbx.TabIndex = 2;
             this.AutoStartProgrameCbx.Text = "Auto start program";
             this.AutoStartProgrameCbx.UseVisualStyleBackColor = true;
+            this.AutoStartProgrameCbx.CheckedChanged += new System.EventHandler(this.AutoStartProgrameCbx_CheckedChanged);
             // 
             // AutoRunCbx
             // 
@@ -621,6 +623,7 @@ namespace VelsaBex
             this.ProgrameTimesTbx.Size = new System.Drawing.Size(100, 21);
             this.ProgrameTimesTbx.TabIndex = 1;
             this.ProgrameTimesTbx.Text = "0";
+            this.ProgrameTimesTbx.TextChanged += new System.EventHandler(this.ProgrameTimesTbx_TextChanged);
             // 
             // panel7
             // 
@@ -649,6 +652,7 @@ namespace VelsaBex
             this.cmb_SwdSpeed.Name = "cmb_SwdSpeed";
             this.cmb_SwdSpeed.Size = new System.Drawing.Size(130, 20);
             this.cmb_SwdSpeed.TabIndex = 1;
+            this.cmb_SwdSpeed.SelectedIndexChanged += new System.EventHandler(this.cmb_SwdSpeed_SelectedIndexChanged);
             // 
             // friquenceLabel
             // 
@@ -691,6 +695,7 @@ namespace VelsaBex
             this.cmb_VoltageLevel.Name = "cmb_VoltageLevel";
             this.cmb_VoltageLevel.Size = new System.Drawing.Size(130, 20);
             this.cmb_VoltageLevel.TabIndex = 1;
+            this.cmb_VoltageLevel.SelectedIndexChanged += new System.EventHandler(this.cmb_VoltageLevel_SelectedIndexChanged);
             // 
             // cb_isConfigRead
             // 
@@ -701,6 +706,7 @@ namespace VelsaBex
             this.cb_isConfigRead.TabIndex = 7;
             this.cb_isConfigRead.Text = "Config readable";
             this.cb_isConfigRead.UseVisualStyleBackColor = true;
+            this.cb_isConfigRead.CheckedChanged += new System.EventHandler(this.cb_isConfigRead_CheckedChanged);
             // 
             // label14
             // 

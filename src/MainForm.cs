@@ -833,15 +833,23 @@ namespace VelsaBex
         {
             this.LoadSet();
 
+            this.eraseTypeCbx.SelectedIndex = _eraseTypeSelect - 1;
+            this.readProtectLevelCbx.SelectedIndex = _readProtectSelect;
             this.NeedCheckCbx.Checked = _needCheck;
             this.AutoRemoveReadProtCbx.Checked = _autoRemoveReadProt;
             this.AutoStartProgrameCbx.Checked = _autoStartPrograme;
             this.AutoRunCbx.Checked = _autoRun;
             this.EnableProgrameTimeCbx.Checked = _enableProgrameTime;
+            this.SetParameterInfo(_enableProgrameTime);
             this.ProgrameTimesTbx.Text = _programeTimes.ToString();
             this.cmb_SwdSpeed.SelectedIndex = _swdSpeed;
             this.cmb_VoltageLevel.SelectedIndex = _voltageLevel;
             this.manageProtocal.isConfigRead = _isConfigRead;
+            this.cb_isConfigRead.Checked = _isConfigRead;
+            if (_manufactureSelect != 0xffff)
+            {
+                this.SynConfig();
+            }
         }
         private void LoadSet()
         {
@@ -888,11 +896,11 @@ namespace VelsaBex
                 XmlDocument xmlDoc = new XmlDocument();
                 if (DevType == (int)Downloader.DevType.Pro)
                 {
-                    xmlDoc.Load(Application.StartupPath + "\\DalraNixConfig.xml");
+                    xmlDoc.Load(Application.StartupPath + "/DalraNixConfig.xml");
                 }
                 else
                 {
-                    xmlDoc.Load(Application.StartupPath + "\\config.xml");
+                    xmlDoc.Load(Application.StartupPath + "/config.xml");
                 }
                 //获取ID集合
                 Cmb_ICList.Clear();
@@ -974,7 +982,6 @@ namespace VelsaBex
                         availableManufacturerIDList.Add(currManufcture);
                     }
                     Cmb_ICList.Add(icID);
-                    Cmb_ICIDList_Store.Clear();
                     Cmb_ICIDList_Store = Cmb_ICList;
                 }
             }
@@ -1003,7 +1010,6 @@ namespace VelsaBex
             }
             ManufacturerCbx.SelectedIndex = -1;
             ManufacturerCbx.Items.Clear();
-            availableManufacturerIDList.Insert(0, manufacturerIDAll);
             foreach (ManufacturerId currManufactur in availableManufacturerIDList)
             {
                 ManufacturerCbx.Items.Add(currManufactur);
@@ -1053,6 +1059,7 @@ namespace VelsaBex
         }
         private void SynConfig()
         {
+            string seriesName = (this.Cmb_ICList.Find(c => c.manufacturerId == _manufactureSelect && c.ICSeriesId == _icSeriesSelect && c.modelId == _IcModelSelect) ?? this.Cmb_ICID).name;
             for (int i = 0; i < Cmb_ICID.availableModelId.Count; i++)
             {
                 if (Cmb_ICID.availableModelId.Keys.ElementAt(i) == _IcModelSelect)
@@ -1066,7 +1073,7 @@ namespace VelsaBex
                  String.Format("0x" + _manufactureSelect.ToString("X2") + "(0x" + _icSeriesSelect.ToString("X2") + ") - " +
                             this.availableManufacturerIDList[ManufacturerCbx.FindString(
                             String.Format("0x" + _manufactureSelect.ToString("X2") + "(0x" + _icSeriesSelect.ToString("X2") + ") - "))].manufacturerName));
-            icSeriesCbx.SelectedIndex = icSeriesCbx.FindString(Cmb_ICID.name);
+            icSeriesCbx.SelectedIndex = icSeriesCbx.FindString(seriesName);
             cmb_IcModel.SelectedIndex = ICModelSelect_Index;
             eraseTypeCbx.SelectedIndex = _eraseTypeSelect - 1;
             readProtectLevelCbx.SelectedIndex = _readProtectSelect;
@@ -1428,6 +1435,10 @@ namespace VelsaBex
         //修改了适配性问题，原先使用ManufactureSelect和ICSeriesSelect选择指定设备信息，会出现一个会话窗口打开时无法打开第二个会话
         private void ManufacturerCbx_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.ManufacturerCbx.SelectedIndex < 0)
+            {
+                return;
+            }
             if (this.ManufacturerCbx.SelectedIndex == 0)
             {
                 _manufactureSelect = 0xffff;
@@ -1449,6 +1460,7 @@ namespace VelsaBex
             }
             else
             {
+                icSeriesCbx.Items.Add(this.commandManager.GetCommand("ICSERIES_INVALID").Desc[LanguageType]);
                 foreach (Cmb_ICID currIC in Cmb_ICList)
                 {
                     if (currIC.manufacturerId == availableManufacturerIDList[this.ManufacturerCbx.SelectedIndex].manufacturerId
@@ -1464,7 +1476,7 @@ namespace VelsaBex
 
         private void icSeriesCbx_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            this.cmb_IcModel.Items.Clear();
             if (this.icSeriesCbx.SelectedIndex == 0)
             {
                 _icSeriesSelect = 0xffff;
@@ -1473,7 +1485,8 @@ namespace VelsaBex
             }
             else
             {
-                foreach (Cmb_ICID currIC in Cmb_ICIDList_Store)
+                ICSeriesName.Text = icSeriesCbx.Text;
+                foreach (Cmb_ICID currIC in Cmb_ICList)
                 {
 
                     if ((currIC.name == ICSeriesName.Text) && (icSeriesCbx.Text == currIC.name))
@@ -1482,18 +1495,19 @@ namespace VelsaBex
                         break;
                     }
                 }
+                _icSeriesSelect = this.Cmb_ICID.ICSeriesId;
                 this.Cmb_ICID.availableModelId.Clear();
-                Cmb_ICIDList_Store.Clear();
+                Cmb_ICIDList_Store = new List<Cmb_ICID>();
                 XmlDocument xmlDoc = new XmlDocument();
                 XmlNodeList ICIDNodeList;
                 XmlNode cNode;
                 if (DevType == (int)Downloader.DevType.Pro_Hid)
                 {
-                    xmlDoc.Load(Application.StartupPath + "\\DalraNixConfig.xml");
+                    xmlDoc.Load(Application.StartupPath + "/DalraNixConfig.xml");
                 }
                 else
                 {
-                    xmlDoc.Load(Application.StartupPath + "\\config.xml");
+                    xmlDoc.Load(Application.StartupPath + "/config.xml");
                 }
                 MessageBox.Show(ICSeriesName.Text);
                 string seriesName = ICSeriesName.Text;
@@ -1560,12 +1574,16 @@ namespace VelsaBex
                         }
                     }
                     Cmb_ICIDList_Store.Add(icID);
-                    Cmb_ICList = Cmb_ICIDList_Store;
                     if (Cmb_ICList.Count <= 0)
                     {
                         return;
                     }
                 }
+                foreach (Cmb_ICID icID in Cmb_ICIDList_Store)
+                {
+                    this.cmb_IcModel.Items.Add(icID.availableModelId.Values.First());
+                }
+                this.cmb_IcModel.SelectedIndex = 0;
             }
         }
 
@@ -1575,7 +1593,7 @@ namespace VelsaBex
         /// </summary>
         private void cmb_IcModel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            foreach (Cmb_ICID cmq in Cmb_ICList)
+            foreach (Cmb_ICID cmq in Cmb_ICIDList_Store)
             {
                 if (cmq.name == ICSeriesName.Text && cmq.availableModelId.Count() == 1)
                 {
