@@ -96,6 +96,10 @@ namespace VelsaBex
             this.downLogTbx.SelectionFont = new Font(this.downLogTbx.Font.FontFamily, fontSize * 0.9f);
             this.downLogTbx.AppendText(String.Format("{0} {1} \r\n", DateTime.Now.ToString(), statusMessage));
             this.downLogTbx.ScrollToCaret();
+            if (UDBTest.frmLogOpen)
+            {
+                this.downloadLogForm.appendLog((byte)colorNum, (byte)fontSize, statusMessage);
+            }
         }
 
         public int getLan()

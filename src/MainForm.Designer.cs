@@ -1042,6 +1042,7 @@ namespace VelsaBex
             this.groupBox1.TabIndex = 7;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Log";
+            this.groupBox1.Click += new System.EventHandler(this.groupBox1_Click);
             // 
             // groupBox5
             // 

@@ -765,6 +765,7 @@ namespace VelsaBex
 
                     this.appendLog(0, 10,"[ " + fileListView.Items[i].SubItems[1].Text + " ]: " +
                         String.Format(commandManager.GetCommand("TRANSFORMING_FILE").Desc[LanguageType], ((double)fs.Position / (double)fs.Length).ToString("p")));
+                    progreeDelegate?.Invoke((int)((i + (double)fs.Position / fs.Length) * 100 / fileListView.Items.Count));
 
                 }
                 fs.Close();
@@ -2030,7 +2031,7 @@ namespace VelsaBex
                (byte)(this.manageProtocal.devStatus.FirewareVersion >> 24);
             selectDevice = String.Format("{0:F0}.{1:F0}.{2:F0}.{3:F0}", selectedDeviceVersion[2], selectedDeviceVersion[3], selectedDeviceVersion[0], selectedDeviceVersion[1]);
         }
-        private bool UploadFile()
+        internal bool UploadFile()
         {
             int ret = 0;
             if (false == this.LimitParameterWithoutDevice)
@@ -2055,7 +2056,7 @@ namespace VelsaBex
             }
             return true;
         }
-        private bool UploadParametesToDevice()
+        internal bool UploadParametesToDevice()
         {
             /*更新配置信息去设备*/
             this.txb_ConfigNote.Text = this.txb_ConfigNote.Text.Replace(' ', '_');
@@ -2332,7 +2333,7 @@ namespace VelsaBex
                 }
             }
             this.ParameterConfigObject = new ParameterConfigObject(this.commandManager);
-            addfilesback = this.addFilesATK(Application.StartupPath + "\\downloadfile\\SECURE.bin");
+            addfilesback = this.addFilesATK(Application.StartupPath + "/downloadfile/SECURE.bin");
             if (this.ParameterConfigObject.NeedCheck == 0x55AA)
             {
                 NeedCheckCbx.Checked = true;

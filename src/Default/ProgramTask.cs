@@ -5,9 +5,17 @@ namespace VelsaBex.Default.DalraNix
     /// </summary>
     static class ProgramGate
     {
+        /// <summary>
+        /// 上一次烧录未结束时不再开始
+        /// </summary>
         public static bool CanStart(MainForm mainForm)
         {
-            return false;
+            if (ProgramTask.mainForm != null)
+            {
+                return false;
+            }
+            ProgramTask.mainForm = mainForm;
+            return true;
         }
     }
 
@@ -16,8 +24,27 @@ namespace VelsaBex.Default.DalraNix
     /// </summary>
     static class ProgramTask
     {
+        /// <summary>
+        /// 正在烧录的主窗体(烧录结束时为 null)
+        /// </summary>
+        public static MainForm mainForm;
+
+        /// <summary>
+        /// 参数发送到设备, 再发送文件列表
+        /// </summary>
         public static void Run()
         {
+            try
+            {
+                if (mainForm.UploadParametesToDevice())
+                {
+                    mainForm.UploadFile();
+                }
+            }
+            finally
+            {
+                mainForm = null;
+            }
         }
     }
 }
