@@ -105,6 +105,8 @@ namespace VelsaBex
             this.lblRemoteSN = new System.Windows.Forms.Label();
             this.activationRemotSN = new System.Windows.Forms.ComboBox();
             this.RemotePassword = new System.Windows.Forms.TextBox();
+            this.cb_RemoteEncrypt = new System.Windows.Forms.CheckBox();
+            this.btn_GenerateRemote = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.downLogTbx = new System.Windows.Forms.RichTextBox();
@@ -201,7 +203,6 @@ namespace VelsaBex
             this.ProPage.Controls.Add(this.groupBox11);
             this.ProPage.Controls.Add(this.groupBox6);
             this.ProPage.Controls.Add(this.groupBox3);
-            this.ProPage.Controls.Add(this.ProgramBox);
             this.ProPage.Controls.Add(this.groupBox1);
             this.ProPage.Location = new System.Drawing.Point(4, 22);
             this.ProPage.Name = "ProPage";
@@ -965,7 +966,6 @@ namespace VelsaBex
             // 
             // ProgramBox
             // 
-            this.ProgramBox.Controls.Add(this.panelRemoteFile);
             this.ProgramBox.Location = new System.Drawing.Point(664, 304);
             this.ProgramBox.Name = "ProgramBox";
             this.ProgramBox.Size = new System.Drawing.Size(322, 110);
@@ -980,7 +980,9 @@ namespace VelsaBex
             this.panelRemoteFile.Controls.Add(this.lblRemoteSN);
             this.panelRemoteFile.Controls.Add(this.activationRemotSN);
             this.panelRemoteFile.Controls.Add(this.RemotePassword);
-            this.panelRemoteFile.Location = new System.Drawing.Point(6, 16);
+            this.panelRemoteFile.Controls.Add(this.cb_RemoteEncrypt);
+            this.panelRemoteFile.Controls.Add(this.btn_GenerateRemote);
+            this.panelRemoteFile.Location = new System.Drawing.Point(0, 0);
             this.panelRemoteFile.Name = "panelRemoteFile";
             this.panelRemoteFile.Size = new System.Drawing.Size(310, 88);
             this.panelRemoteFile.TabIndex = 0;
@@ -1021,13 +1023,35 @@ namespace VelsaBex
             this.activationRemotSN.Name = "activationRemotSN";
             this.activationRemotSN.Size = new System.Drawing.Size(100, 20);
             this.activationRemotSN.TabIndex = 3;
+            this.activationRemotSN.SelectedIndexChanged += new System.EventHandler(this.activationRemotSN_SelectedIndexChanged);
             // 
             // RemotePassword
             // 
             this.RemotePassword.Location = new System.Drawing.Point(186, 32);
             this.RemotePassword.Name = "RemotePassword";
+            this.RemotePassword.ReadOnly = true;
             this.RemotePassword.Size = new System.Drawing.Size(120, 21);
             this.RemotePassword.TabIndex = 4;
+            // 
+            // cb_RemoteEncrypt
+            // 
+            this.cb_RemoteEncrypt.AutoSize = true;
+            this.cb_RemoteEncrypt.Location = new System.Drawing.Point(80, 62);
+            this.cb_RemoteEncrypt.Name = "cb_RemoteEncrypt";
+            this.cb_RemoteEncrypt.Size = new System.Drawing.Size(66, 16);
+            this.cb_RemoteEncrypt.TabIndex = 5;
+            this.cb_RemoteEncrypt.Text = "Encrypt";
+            this.cb_RemoteEncrypt.UseVisualStyleBackColor = true;
+            // 
+            // btn_GenerateRemote
+            // 
+            this.btn_GenerateRemote.Location = new System.Drawing.Point(231, 59);
+            this.btn_GenerateRemote.Name = "btn_GenerateRemote";
+            this.btn_GenerateRemote.Size = new System.Drawing.Size(75, 23);
+            this.btn_GenerateRemote.TabIndex = 6;
+            this.btn_GenerateRemote.Text = "Generate";
+            this.btn_GenerateRemote.UseVisualStyleBackColor = true;
+            this.btn_GenerateRemote.Click += new System.EventHandler(this.btn_GenerateRemote_Click);
             // 
             // groupBox1
             // 
@@ -1324,6 +1348,8 @@ namespace VelsaBex
         private System.Windows.Forms.Label lblRemoteSN;
         private System.Windows.Forms.ComboBox activationRemotSN;
         private System.Windows.Forms.TextBox RemotePassword;
+        private System.Windows.Forms.CheckBox cb_RemoteEncrypt;
+        private System.Windows.Forms.Button btn_GenerateRemote;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.RichTextBox downLogTbx;

@@ -533,7 +533,7 @@ namespace VelsaBex
             {
                 returnint = 0;
             }
-            filename = Edit_fileName.Text.ToString() + "\\" + filename;
+            filename = Edit_fileName.Text.ToString() + "/" + filename;
             returnint += WriteFile(filename, sbuffer, totalLength);
             return returnint;
         }
