@@ -10,8 +10,8 @@ namespace VelsaBex
             None = 0,
             Mini_Hid = 1,
             Pro_Hid = 2,
-            Mini = 3,
-            Pro = 4,
+            Mini = 1,
+            Pro = 2,
         }
 
         //正常运行时的 VID/PID

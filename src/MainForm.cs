@@ -417,7 +417,7 @@ namespace VelsaBex
             if (addrlist.Count != 0)
             {
                 totalLength = 0xc0 + addrlist.Count * 16;
-                sbuffer = new byte[totalLength];
+                sbuffer = new byte[totalLength + addrlist.Sum(a => (int)(a.AddressEnd - a.AddressStart + 1))];
                 buffer[0x17] = 0x40;
                 for (int i = 0; i < 4; i++)
                 {

@@ -108,7 +108,7 @@ namespace VelsaBex.Tests
                     runner.Control<ComboBox>("cmb_SwdSpeed").SelectedIndex = 3;
                     runner.Control<ComboBox>("cmb_VoltageLevel").SelectedIndex = 4;
                     runner.Control<CheckBox>("cb_isConfigRead").Checked = true;
-                    Assert.Contains("提示: OK Cancel ", runner.Messages);
+                    Assert.Contains(runner.Messages, m => m.StartsWith("提示: 解除读保护") && m.Contains("Cancel"));
                     Assert.Equal("AUTORUN", runner.Control<Label>("text_OPTbyte").Text);
                     runner.Form.Close();
                 }
@@ -146,7 +146,7 @@ namespace VelsaBex.Tests
                 Assert.Empty(runner.Messages);
                 note.Text = "ABCD";
                 // MessageTip(TIP_CONFIGNOTE, TIP_HINT "提示", OK)
-                Assert.Equal(new[] { "提示: OK " }, runner.Messages);
+                Assert.Equal("提示: 配置备注过长, 已截取最后的字符 OK  ", Assert.Single(runner.Messages));
                 Assert.Equal("BCD", Encoding.UTF8.GetString(runner.Form.ParameterConfigObject.ConfigReadNote));
                 runner.Control<Button>("btn_CleraNote").PerformClick();
                 Assert.Empty(runner.Form.ParameterConfigObject.ConfigReadNote);
@@ -162,7 +162,9 @@ namespace VelsaBex.Tests
             {
                 using (FormRunner runner = new FormRunner())
                 {
-                    DeviceTests.Connect(runner);
+                    // 在调试页连接: 设备列表处理按 Pro 下载器处理
+                    runner.Control<TabControl>("tabControlMain").SelectedIndex = 1;
+                    runner.Call("openCloseHidDevice");
                     File.Delete(Path.Combine(Application.StartupPath, "Read0.Dat"));
                     // answer the code's question with OK instead of closing it
                     ((Timer)typeof(FormRunner).GetField("closer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(runner)).Stop();

@@ -124,18 +124,20 @@ namespace VelsaBex.Tests
         {
             using (FormRunner runner = new FormRunner())
             {
-                runner.Control<Button>("openDeviceBtn").PerformClick();
-                Assert.Equal("SECURE.bin", runner.Control<ListView>("fileListView").Items[0].SubItems[1].Text);
-                ((ToolStripMenuItem)runner.Field("DeleteAll")).PerformClick();
-                Program(runner);
-                Assert.Single(runner.Messages);
+                Assert.False((bool)runner.Call("UploadFile"));
+                Assert.Contains(runner.Messages, m => m.Contains(Text("NO_PROGRAM_FILE")));
                 Assert.Contains(Text("NO_DOWNLOAD_FILE"), runner.Control<RichTextBox>("downLogTbx").Text);
-                runner.Control<Button>("openDeviceBtn").PerformClick();
                 runner.Call("addFiles", new object[] { Files() });
                 Program(runner);
-                Assert.Equal(2, runner.Messages.Count);
+                Assert.Contains(runner.Messages, m => m.Contains(Text("SET_PARAMETER_FAILURE")));
                 Assert.Contains(Text("MAIN_DEVICE_NOTCONNECT"), runner.Control<RichTextBox>("downLogTbx").Text);
                 Assert.True(runner.Control<Button>("startProgramBtn").Enabled);
+                // 连接后列表为空时, 程序补上默认文件 SECURE.bin 并烧录它
+                runner.Control<Button>("openDeviceBtn").PerformClick();
+                ((ToolStripMenuItem)runner.Field("DeleteAll")).PerformClick();
+                Program(runner);
+                Assert.Equal("SECURE.bin", runner.Control<ListView>("fileListView").Items[0].SubItems[1].Text);
+                Assert.Contains("[SECURE.bin] " + Text("PROGRAMMING_SUCCESS"), runner.Control<RichTextBox>("downLogTbx").Text);
             }
         }
 

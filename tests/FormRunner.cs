@@ -57,7 +57,8 @@ namespace VelsaBex.Tests
 
         private static string AllText(Control c)
         {
-            string s = "";
+            // Mono's MessageBox keeps its text in a field, not in a control
+            string s = c.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(c) + " ";
             foreach (Control child in c.Controls)
             {
                 s += child.Text + " " + AllText(child);

@@ -110,6 +110,8 @@ namespace VelsaBex.Tests
             {
                 MainForm form = runner.Form;
                 runner.Control<Button>("openDeviceBtn").PerformClick();
+                // 连接后程序补上的默认文件 SECURE.bin 不进入参数块
+                ((ToolStripMenuItem)runner.Field("DeleteAll")).PerformClick();
                 runner.Control<ComboBox>("ManufacturerCbx").SelectedIndex = 1;
                 runner.Control<ComboBox>("eraseTypeCbx").SelectedIndex = 1;
                 runner.Control<ComboBox>("cmb_SwdSpeed").SelectedIndex = 2;
