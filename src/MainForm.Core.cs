@@ -55,6 +55,7 @@ namespace VelsaBex
             this.downloadLogForm = new DownloadLogForm();
             this.firmwareUpdateForm = new FirmwareUpdateForm(this);
             this.optionByteForm = new OptionByteForm(this);
+            this.deviceConfigForm = new DeviceFileViewForm(this);
             this.ParameterConfigObject = new ParameterConfigObject(this.commandManager);
             this.ReadConfigData(this.INI_CONFIGPATH);
             this.Load += new EventHandler(this.MainForm_Load);

@@ -301,6 +301,7 @@ namespace VelsaBex
             this.readDeviceInfo.TabIndex = 4;
             this.readDeviceInfo.Text = "Read Device";
             this.readDeviceInfo.UseVisualStyleBackColor = true;
+            this.readDeviceInfo.Click += new System.EventHandler(this.readDeviceInfo_Click);
             // 
             // DevRemotListButton
             // 

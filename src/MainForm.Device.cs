@@ -202,11 +202,13 @@ namespace VelsaBex
         }
 
         /// <summary>
-        /// 读取命令: 发送 length 字节的空参数, 返回设备填写的参数; 失败返回 null
+        /// 读取命令: 发送 length 字节的参数(首字节为 index, 其余为 0), 返回设备填写的参数; 失败返回 null
         /// </summary>
-        private byte[] sendQueryCommand(byte cmd, int length)
+        internal byte[] sendQueryCommand(byte cmd, int length, byte index = 0)
         {
-            if (sendSetCommand(cmd, new byte[length]) != PME_MACRODEFINE.STATUS_RESPOND)
+            byte[] parameters = new byte[length];
+            parameters[0] = index;
+            if (sendSetCommand(cmd, parameters) != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return null;
             }

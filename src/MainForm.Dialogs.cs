@@ -67,5 +67,36 @@ namespace VelsaBex
         {
             this.uidRangeForm.ShowDialog(this);
         }
+
+        /// <summary>
+        /// 读取设备: 设备中存储的文件与参数
+        /// </summary>
+        private void readDeviceInfo_Click(object sender, EventArgs e)
+        {
+            //未连接时 sendCommand 已记录 MAIN_DEVICE_NOTCONNECT
+            if (this.deviceConfigForm.loadDeviceFileInfo() < 0)
+            {
+                return;
+            }
+            this.getIcInformation();
+            this.getFlashEraseMethod();
+            this.getNeedCheck();
+            this.getVoltage();
+            this.getReadProtectLevel();
+            this.getRemoveReadProtectBeforePrograme();
+            this.getAutoStartPrograme();
+            this.getAutoRunAfterPrograme();
+            this.getRollingCodeInfo();
+            this.getUidEncryption();
+            this.getRandomNum();
+            this.getSwdSpeed();
+            this.getProgramTimesInfo();
+            this.getUidRangeInfo();
+            this.getConfigIsRead();
+            this.getConfigNote();
+            this.getOptionByteAddr();
+            this.deviceConfigForm.load();
+            this.deviceConfigForm.ShowDialog(this);
+        }
     }
 }

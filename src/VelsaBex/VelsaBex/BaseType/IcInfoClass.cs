@@ -22,13 +22,19 @@ namespace VelsaBex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IcInfoClass()
         {
+            ManufactorList = new List<Manufactor>()
+            {
+                new Manufactor(0, "STM32"),
+                new Manufactor(1, "STM8"),
+                new Manufactor(2, "GD32")
+            };
         }
 
         #region 获取厂商信息
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<Manufactor> GetManufactorList()
         {
-            return null;
+            return ManufactorList;
         }
         #endregion
 
@@ -36,7 +42,7 @@ namespace VelsaBex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<IcSerial> GetIcSerialList(ushort ManufactorID, int DevType)
         {
-            return null;
+            return IcSerialList.FindAll(s => s.ManufactorID == ManufactorID);
         }
         #endregion
 
@@ -44,7 +50,7 @@ namespace VelsaBex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<IcModel> GetIcModelList(ushort ManufactorID, ushort IcSerialID)
         {
-            return null;
+            return IcModelList.FindAll(m => m.ManufactorID == ManufactorID && m.IcSerialID == IcSerialID);
         }
         #endregion
 
@@ -178,9 +184,20 @@ namespace VelsaBex
             };
         }
 
+        /// <summary>
+        /// 名称表: id 为原 UTF-16 字符串表中的字节偏移, 每个名称位于 (id - 8590) / 2 处, 空格补齐
+        /// </summary>
+        private static readonly string NameTable =
+            "STM32F0    STM32F1    STM32F2    STM32F3    STM32F4    STM32F7    STM32L0    STM32L1    STM32L4    STM8AF    STM8AL    STM8L    STM8S    STM8TL    GD32F1    GD32F2    GD32F3    GD32F4    GD32E1    GD32E2    " +
+            "STM8AF5268 STM8AF5286 STM8AF5288 STM8AF6213  STM8AF6223  STM8AF6223A    STM8AF6226  STM8AF5289  STM8AF528A  STM8AF52A6  STM8AF52A8  STM8AF52AA  STM8AF6246 STM8AF6266 STM8AF6288  STM8AF62AA  " +
+            "STM8AL3136  STM8AL3138  STM8AL3146  STM8AL3148  STM8AL3166  STM8AL3168  STM8AL3188  STM8AL31E8   STM8AL3L46  STM8AL3L48  STM8AL3L66  STM8AL3L68  STM8AL3L88  STM8AL3LE8   " +
+            "STM8L151K4  STM8L051F3  STM8L052C6  STM8L052R8  STM8L050J3  STM8L151C6  STM8L151G6  STM8L151K6  STM8L101F3  STM8L101K3  STM8L151C3  STM8L151K3  STM8L151C8  STM8L151F2  STM8L151F3  STM8L151G2  STM8L151G3  STM8L151M8  STM8L151R8  STM8L152C8  STM8L152M8  STM8L152R8  STM8L162R8  " +
+            "STM8S003F3  STM8S003K3  STM8S001J3  STM8S005C6  STM8S005K6  STM8S007C8  STM8S103F2  STM8S103F3  STM8S103K3  STM8S903F3  STM8S903K3  STM8S207C6  STM8S207C8  STM8S207CB  STM8S207K6  STM8S207K8  STM8S207M8  STM8S207MB  STM8S207R6  STM8S207R8  STM8S207RB  STM8S207S6  STM8S207S8  STM8S207SB  STM8S208C6  STM8S208C8  STM8S208CB  STM8S208MB  STM8S208R6  STM8S208R8  STM8S208RB  STM8S208S6  STM8S208S8  STM8S208SB  STM8S105C6  STM8S105K4  STM8S105K6  " +
+            "STM8TL52F4  STM8TL53G4";
+
         private static string ReadName(int id)
         {
-            return null;
+            return NameTable.Substring((id - 8590) / 2).Split(' ')[0];
         }
     }
 }
