@@ -109,6 +109,7 @@ namespace VelsaBex
             this.RemotePassword = new System.Windows.Forms.TextBox();
             this.cb_RemoteEncrypt = new System.Windows.Forms.CheckBox();
             this.btn_GenerateRemote = new System.Windows.Forms.Button();
+            this.btn_LoadRemote = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.downLogTbx = new System.Windows.Forms.RichTextBox();
@@ -1023,6 +1024,7 @@ namespace VelsaBex
             this.panelRemoteFile.Controls.Add(this.RemotePassword);
             this.panelRemoteFile.Controls.Add(this.cb_RemoteEncrypt);
             this.panelRemoteFile.Controls.Add(this.btn_GenerateRemote);
+            this.panelRemoteFile.Controls.Add(this.btn_LoadRemote);
             this.panelRemoteFile.Location = new System.Drawing.Point(0, 0);
             this.panelRemoteFile.Name = "panelRemoteFile";
             this.panelRemoteFile.Size = new System.Drawing.Size(310, 88);
@@ -1093,6 +1095,16 @@ namespace VelsaBex
             this.btn_GenerateRemote.Text = "Generate";
             this.btn_GenerateRemote.UseVisualStyleBackColor = true;
             this.btn_GenerateRemote.Click += new System.EventHandler(this.btn_GenerateRemote_Click);
+            // 
+            // btn_LoadRemote
+            // 
+            this.btn_LoadRemote.Location = new System.Drawing.Point(150, 59);
+            this.btn_LoadRemote.Name = "btn_LoadRemote";
+            this.btn_LoadRemote.Size = new System.Drawing.Size(75, 23);
+            this.btn_LoadRemote.TabIndex = 7;
+            this.btn_LoadRemote.Text = "Load";
+            this.btn_LoadRemote.UseVisualStyleBackColor = true;
+            this.btn_LoadRemote.Click += new System.EventHandler(this.btn_LoadRemote_Click);
             // 
             // groupBox1
             // 
@@ -1394,6 +1406,7 @@ namespace VelsaBex
         private System.Windows.Forms.TextBox RemotePassword;
         private System.Windows.Forms.CheckBox cb_RemoteEncrypt;
         private System.Windows.Forms.Button btn_GenerateRemote;
+        private System.Windows.Forms.Button btn_LoadRemote;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.RichTextBox downLogTbx;

@@ -54,6 +54,24 @@ namespace VelsaBex
             HandlerGenerateRemoteFile();
         }
 
+        //远程文件载入设备
+        private void btn_LoadRemote_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Remote file|*.dpd;*.dpe";
+            if (dialog.ShowDialog(this.Remote) != DialogResult.OK)
+            {
+                return;
+            }
+            REMOTE_PASSTYPE = this.activationRemotSN.SelectedIndex == 1 ? (this.cb_RemoteEncrypt.Checked ? 2 : 3) : (this.cb_RemoteEncrypt.Checked ? 1 : 0);
+            if (remoteFileHander(dialog.FileName, RemoteFileKey, null) != 0x41)
+            {
+                MessageTip(commandManager.GetCommand("SET_PARAMETER_FAILURE").Desc[LanguageType], commandManager.GetCommand("TIP_TILTE").Desc[LanguageType], "OK");
+                return;
+            }
+            appendLog(0, 10, commandManager.GetCommand("REMOTE_FILE_LOADED").Desc[LanguageType] + dialog.FileName);
+        }
+
         private int confighandlerGenerateRemoteFile()
         {
             string fileName;

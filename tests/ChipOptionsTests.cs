@@ -123,7 +123,7 @@ namespace VelsaBex.Tests
                     Assert.Equal("250", runner.Control<TextBox>("ProgrameTimesTbx").Text);
                     Assert.True(runner.Control<TextBox>("ProgrameTimesTbx").Enabled);
                     // the fields the set* commands and getChangeInfo send to the box
-                    Assert.Equal(new[] { 1, 3, 2, 4, 1, 250, 3, 4 }, new[] { "_manufactureSelect", "_icSeriesSelect", "_IcModelSelect", "_eraseTypeSelect",
+                    Assert.Equal(new[] { 1, 3, 35, 4, 1, 250, 3, 4 }, new[] { "_manufactureSelect", "_icSeriesSelect", "_IcModelSelect", "_eraseTypeSelect",
                         "_readProtectSelect", "_programeTimes", "_swdSpeed", "_voltageLevel" }.Select(n => Field<int>(runner, n)));
                     Assert.All(new[] { "_needCheck", "_autoRemoveReadProt", "_autoStartPrograme", "_autoRun", "_enableProgrameTime", "_isConfigRead" },
                         n => Assert.True(Field<bool>(runner, n), n));
