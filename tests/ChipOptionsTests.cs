@@ -167,12 +167,14 @@ namespace VelsaBex.Tests
                     runner.Call("openCloseHidDevice");
                     File.Delete(Path.Combine(Application.StartupPath, "Read0.Dat"));
                     // answer the code's question with OK instead of closing it
-                    ((Timer)typeof(FormRunner).GetField("closer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(runner)).Stop();
-                    Timer ok = new Timer { Interval = 20 };
-                    ok.Tick += (s, e) => Application.OpenForms.Cast().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "OK")?.PerformClick();
-                    ok.Start();
+                    runner.Answer = f =>
+                    {
+                        Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                        ok?.PerformClick();
+                        return ok != null;
+                    };
                     runner.Control<ComboBox>("eraseTypeCbx").SelectedIndex = 2;
-                    ok.Stop();
+                    runner.Answer = null;
                     Assert.Equal(3, Field<int>(runner, "_eraseTypeSelect"));
                     foreach (string name in new[] { "SetRead.Dat", "AutoRead", "Firmware.exe", "Read0.Dat", "Read1.Dat", "Read2.Dat" })
                     {

@@ -21,37 +21,24 @@ namespace VelsaBex.Tests
         {
             Form form = (Form)runner.Field(dialog);
             Exception failed = new Exception(dialog + " was not shown");
-            EventHandler shown = null;
-            shown = (s, e) =>
+            runner.Answer = f =>
             {
-                if (form.Visible)
+                if (f != form)
                 {
-                    form.VisibleChanged -= shown;
-                    form.BeginInvoke(new Action(() =>
-                    {
-                        try { act(form); failed = null; }
-                        catch (Exception ex) { failed = ex; }
-                        if (form.Visible) form.Close();
-                    }));
+                    runner.Messages.Add(f.Text + ": " + FormRunner.MessageText(f));
+                    f.Close();
+                    return true;
                 }
-            };
-            form.VisibleChanged += shown;
-            Timer closer = (Timer)typeof(FormRunner).GetField("closer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(runner);
-            closer.Stop();
-            using (Timer boxes = new Timer { Interval = 50 })
-            {
-                boxes.Tick += (s, e) =>
+                form.BeginInvoke(new Action(() =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && b != form).ToList())
-                    {
-                        runner.Messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box));
-                        box.Close();
-                    }
-                };
-                boxes.Start();
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(runner.Control<Label>(control), new object[] { EventArgs.Empty });
-            }
-            closer.Start();
+                    try { act(form); failed = null; }
+                    catch (Exception ex) { failed = ex; }
+                    if (form.Visible) form.Close();
+                }));
+                return true;
+            };
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(runner.Control<Label>(control), new object[] { EventArgs.Empty });
+            runner.Answer = null;
             if (failed != null)
                 throw failed;
         }

@@ -43,22 +43,42 @@ namespace VelsaBex.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// A test's own handling of modal windows: each is handed to it once; when it returns false the
+        /// window is recorded and closed as usual.
+        /// </summary>
+        public Func<System.Windows.Forms.Form, bool> Answer;
+        private List<System.Windows.Forms.Form> answered = new List<System.Windows.Forms.Form>();
+
         public void CloseDialogs()
         {
             foreach (System.Windows.Forms.Form f in new List<System.Windows.Forms.Form>(Application.OpenForms.Cast()))
             {
-                if (f != Form && f.Modal)
+                if (f != Form && f.Modal && !answered.Contains(f))
                 {
+                    if (Answer != null && Answer(f))
+                    {
+                        answered.Add(f);
+                        f.FormClosed += (sender, e) => answered.Remove(f);
+                        continue;
+                    }
                     Messages.Add(f.Text + ": " + AllText(f));
                     f.Close();
                 }
             }
         }
 
+        /// <summary>
+        /// Mono's MessageBox keeps its text in a field, not in a control; null for other windows
+        /// </summary>
+        public static string MessageText(Control c)
+        {
+            return (string)c.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(c);
+        }
+
         private static string AllText(Control c)
         {
-            // Mono's MessageBox keeps its text in a field, not in a control
-            string s = c.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(c) + " ";
+            string s = MessageText(c) + " ";
             foreach (Control child in c.Controls)
             {
                 s += child.Text + " " + AllText(child);

@@ -23,21 +23,12 @@ namespace VelsaBex.Tests
         private static List<string> WithDialogs(FormRunner runner, Action<Form> act, Action start)
         {
             List<string> texts = new List<string>();
-            List<Form> seen = new List<Form>();
-            Timer closer = (Timer)typeof(FormRunner).GetField("closer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(runner);
-            Timer timer = new Timer { Interval = 1 };
-            timer.Tick += (s, e) =>
+            runner.Answer = f =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && !seen.Contains(x));
-                if (f == null)
-                {
-                    return;
-                }
-                seen.Add(f);
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                string text = FormRunner.MessageText(f);
                 if (text != null)
                 {
-                    texts.Add((string)text.GetValue(f));
+                    texts.Add(text);
                     f.Close();
                 }
                 else
@@ -45,12 +36,10 @@ namespace VelsaBex.Tests
                     //不在 Tick 中运行, 嵌套的模态窗口才会再触发 Tick
                     f.BeginInvoke(new Action(() => act(f)));
                 }
+                return true;
             };
-            closer.Stop();
-            timer.Start();
             start();
-            timer.Stop();
-            closer.Start();
+            runner.Answer = null;
             return texts;
         }
 

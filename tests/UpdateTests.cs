@@ -63,23 +63,18 @@ namespace VelsaBex.Tests
                 Assert.Contains(runner.Messages, m => m.StartsWith("在线更新提示"));
                 Assert.False(File.Exists(installer));
                 // 这次按 OK, 在更新记录窗口按 Update
-                ((System.Windows.Forms.Timer)typeof(FormRunner).GetField("closer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(runner)).Stop();
                 string notes = null;
-                System.Windows.Forms.Timer clicker = new System.Windows.Forms.Timer { Interval = 50 };
-                clicker.Tick += (s, e) =>
+                runner.Answer = f =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast().Where(f => f.Modal).ToList())
+                    if (f is SoftWareUpdatePrompt)
                     {
-                        if (f is SoftWareUpdatePrompt)
-                        {
-                            notes = f.Controls.Find("textBox1", true)[0].Text;
-                        }
-                        ((Button)f.Controls.Find("button1", true).Concat(f.Controls.OfType<Button>().Where(b => b.Text == "OK")).First()).PerformClick();
+                        notes = f.Controls.Find("textBox1", true)[0].Text;
                     }
+                    ((Button)f.Controls.Find("button1", true).Concat(f.Controls.OfType<Button>().Where(b => b.Text == "OK")).First()).PerformClick();
+                    return true;
                 };
-                clicker.Start();
                 runner.Form.CheckSoftwareUpdate();
-                clicker.Dispose();
+                runner.Answer = null;
                 Assert.Contains("Faster upload", notes);
                 Assert.Contains("New chips", notes);
                 Assert.Equal(Installer, File.ReadAllBytes(installer));
