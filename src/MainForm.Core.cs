@@ -7,7 +7,7 @@ namespace VelsaBex
 {
     public partial class MainForm
     {
-        private CommandManager commandManager;
+        internal CommandManager commandManager;
         public DalraNixDll dalranix;
         public int dalraNixDev = 0;
         public GbDll gbDll;

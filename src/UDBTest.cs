@@ -28,9 +28,14 @@ namespace VelsaBex.DalraNix.LanguageOption
             get { return MainForm.LanguageType; }
         }
 
+        private static CommandManager commandManager;
+
         public static void formlanguage(Control form, int languageType)
         {
-            CommandManager commandManager = new CommandManager();
+            if (commandManager == null)
+            {
+                commandManager = new CommandManager();
+            }
             setControlLanguage(commandManager, form.Name, form, languageType);
         }
 

@@ -184,7 +184,7 @@ namespace VelsaBex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void initParameters()
         {
-            CommandManager commandManager = new CommandManager();
+            CommandManager commandManager = this.mainForm.commandManager;
             int lan = MainForm.LanguageType;
             this.fileNumber.Text = commandManager.GetCommand("LOG_LISTVIEWTITLEITEM").Desc[lan];
             this.fileName.Text = commandManager.GetCommand("LOG_LISTVIEWTITLEFILE").Desc[lan];
@@ -340,7 +340,7 @@ namespace VelsaBex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetReadProtect()
         {
-            CommandManager commandManager = new CommandManager();
+            CommandManager commandManager = this.mainForm.commandManager;
             this.readProtectLevelCbx.Items.Add(commandManager.GetCommand("MAIN_DEVICE_ICREADLEVEL1").Desc[MainForm.LanguageType]);
             this.readProtectLevelCbx.Items.Add(commandManager.GetCommand("MAIN_DEVICE_ICREADLEVEL2").Desc[MainForm.LanguageType]);
         }
