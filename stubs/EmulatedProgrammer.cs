@@ -62,31 +62,29 @@ namespace VelsaBex
             byte len = report[PME_MACRODEFINE.PARAMETER_LENGTH_POS];
             byte[] param = new byte[len];
             Array.Copy(report, PME_MACRODEFINE.PARAMETER_POS, param, 0, len);
-            byte sum = 0;
-            for (int i = 0; i < PME_MACRODEFINE.FRAME_HEADER_LENGTH + len; i++)
-            {
-                if (i != PME_MACRODEFINE.CHECKSUM_POS)
-                {
-                    sum += report[i];
-                }
-            }
             byte cmd = report[PME_MACRODEFINE.FUNCTION_TYPE_POS];
-            bool ok = sum == report[PME_MACRODEFINE.CHECKSUM_POS] && Execute(cmd, param);
+            bool ok = Checksum(report, len) == report[PME_MACRODEFINE.CHECKSUM_POS] && Execute(cmd, param);
 
             byte[] answer = new byte[report.Length];
             Array.Copy(report, answer, PME_MACRODEFINE.FRAME_HEADER_LENGTH);
             Array.Copy(param, 0, answer, PME_MACRODEFINE.PARAMETER_POS, len);
             answer[PME_MACRODEFINE.STATUS_POS] = ok ? PME_MACRODEFINE.STATUS_RESPOND : PME_MACRODEFINE.STATUS_RESPOND_ERR;
-            sum = 0;
+            answer[PME_MACRODEFINE.CHECKSUM_POS] = Checksum(answer, len);
+            return answer;
+        }
+
+        /// <summary>Sum of the frame's bytes but the checksum byte</summary>
+        private static byte Checksum(byte[] frame, byte len)
+        {
+            byte sum = 0;
             for (int i = 0; i < PME_MACRODEFINE.FRAME_HEADER_LENGTH + len; i++)
             {
                 if (i != PME_MACRODEFINE.CHECKSUM_POS)
                 {
-                    sum += answer[i];
+                    sum += frame[i];
                 }
             }
-            answer[PME_MACRODEFINE.CHECKSUM_POS] = sum;
-            return answer;
+            return sum;
         }
 
         /// <summary>Runs one command; the answer is written back into param (same length)</summary>
