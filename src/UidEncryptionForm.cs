@@ -355,7 +355,7 @@ namespace VelsaBex
         private void UidEncryptionForm_KeyPress(object sender, KeyPressEventArgs e)
         {
             char keyChar = (int)e.KeyChar >= 97 ? (char)((int)e.KeyChar - 32) : e.KeyChar;
-            if (keyChar < 0x30 || keyChar > 0x39)
+            if ((keyChar < 0x30 || keyChar > 0x39) && keyChar != '\b')
             {
                 if (keyChar < 0x41 || keyChar > 0x46)
                 {
@@ -562,6 +562,7 @@ namespace VelsaBex
             this.Controls.Add(this.uidGroupBox);
             this.Controls.Add(this.saveBtn);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "UidEncryptionForm";

@@ -33,7 +33,7 @@ namespace VelsaBex.Tests
                 set(CMD.CMD_SET_VOLTAGE, new byte[] { 4 });
                 set(CMD.CMD_SET_NEED_CHECK, new byte[] { 0xAA, 0x55 });
                 set(CMD.CMD_SET_PROGRAM_TIMES, new byte[] { 1, 100, 0, 0, 0, 7, 0, 0, 0 });
-                set(CMD.CMD_SET_ROLLING_CODE, new byte[] { 1, 0x00, 0x40, 0, 0, 4, 1, 0, 0, 0, 0x10, 0, 0, 0, 0, 0x12, 0, 0, 0 });
+                set(CMD.CMD_SET_ROLLING_CODE, new byte[] { 1, 0x00, 0x40, 0, 0, 0x48, 1, 0, 0, 0, 0x10, 0, 0, 0, 0, 0x12, 0, 0, 0 });
                 set(CMD.CMD_SET_CONFIG_NOTE, new byte[] { 2, (byte)'A', (byte)'B' });
                 set(CMD.CMD_SET_OPTION_BYTE, new byte[] { 1, 1, 0x00, 0x48, 0xAA });
                 foreach (var file in new[] { Tuple.Create(0x08000000UL, "app.bin"), Tuple.Create(0x08004000UL, "数据.hex") })
@@ -52,7 +52,7 @@ namespace VelsaBex.Tests
                     files = ((ListView)viewControl("deviceFileListView")).Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray();
                     DataGridViewRow option = ((DataGridView)viewControl("dv_Data")).Rows[0];
                     shown = new[] { "ManufacturerCbx", "icSeriesCbx", "cmb_IcModel", "eraseTypeCbx", "cmb_SwdSpeed", "cmb_VoltageLevel", "ProgrameTimesTbx",
-                        "ProgrameTimesAlreadyTbx", "RollingStartAddrTbx", "UidCurrentValTbx", "txb_ConfigNote" }.Select(n => viewControl(n).Text)
+                        "ProgrameTimesAlreadyTbx", "RollingByteLenTbx", "RollingStartAddrTbx", "UidCurrentValTbx", "txb_ConfigNote" }.Select(n => viewControl(n).Text)
                         .Concat(new[] { ((CheckBox)viewControl("NeedCheckCbx")).Checked + "", option.Cells[0].Value + "=" + option.Cells[1].Value }).ToArray();
                     ((Button)viewControl("SaveConfigToUIBtn")).PerformClick();
                 };
@@ -61,7 +61,7 @@ namespace VelsaBex.Tests
                 Assert.Equal(new[] { "1", "app.bin", "0x08000000" }, files[0].Take(3));
                 Assert.Equal(new[] { "2", "数据.hex", "0x08004000" }, files[1].Take(3));
                 Assert.All(files, f => Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd "), f[3]));
-                Assert.Equal(new[] { "STM8", "STM8S", "STM8S003F3", "28F擦除", "900K", "5.0V", "100", "7", "4000", "12", "AB", "True", "0x4800=0xAA" }, shown);
+                Assert.Equal(new[] { "STM8", "STM8S", "STM8S003F3", "28F擦除", "900K", "5.0V", "100", "7", "4", "4000", "12", "AB", "True", "0x4800=0xAA" }, shown);
                 Assert.False(view.Visible);
                 //主界面选中的芯片为设备中的芯片
                 Assert.Equal(new object[] { 1, 3, 0 }, new[] { "_manufactureSelect", "_icSeriesSelect", "_IcModelSelect" }.Select(runner.Field));

@@ -60,7 +60,7 @@ namespace VelsaBex.Tests
         }
 
         [Fact]
-        public void OptionBytesOkWritesTheConfigReadBackAtStartResetRestoresCancelLeaves()
+        public void OptionBytesOkWritesTheConfigReadBackAtStartResetRestoresCancelLeavesAnotherChipShowsItsOwn()
         {
             string ini = Path.Combine(Application.StartupPath, "OptionByte.ini");
             File.Delete(ini);
@@ -80,6 +80,13 @@ namespace VelsaBex.Tests
                     Find<Button>(f, "btn_Canle").PerformClick();
                 });
                 Assert.Equal(1, runner.Form.ParameterConfigObject.ByteAddrEnagble);
+                /* 换芯片 STM8S003F3: 显示它的Option字节 */
+                typeof(MainForm).GetField("_icSeriesSelect", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(runner.Form, 3);
+                Open(runner, "text_OPTbyte", "optionByteForm", f =>
+                {
+                    Assert.StartsWith("0x4801", (string)Find<DataGridView>(f, "dv_Data").Rows[1].Cells[0].Value);
+                    Find<Button>(f, "btn_Canle").PerformClick();
+                });
             }
             File.WriteAllLines(ini, new[] { "Enable=1", "4800=AA", "4802=00", "4803=00", "4808=00" });
             using (FormRunner runner = Start())
@@ -155,7 +162,7 @@ namespace VelsaBex.Tests
         }
 
         [Fact]
-        public void UidEncryptionIsSavedAndTooLongStartAddressIsRefused()
+        public void UidEncryptionIsSavedAndNonHexKeyOrTooLongStartAddressIsRefused()
         {
             using (FormRunner runner = Start())
             {
@@ -163,6 +170,14 @@ namespace VelsaBex.Tests
                 {
                     Find<CheckBox>(f, "EnableUIDEncryptionCbx").Checked = true;
                     Find<TextBox>(f, "ConstantByte0").Text = "AB";
+                    /* 键入经窗体的16进制过滤: G 被拒, a 转为 A, 退格仍可用 */
+                    TextBox c1 = Find<TextBox>(f, "ConstantByte1");
+                    c1.Text = "";
+                    foreach (char c in "G1a\b")
+                    {
+                        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c1, new object[] { Message.Create(c1.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                        Assert.Equal(c == 'a' ? "1A" : c == 'G' ? "" : "1", c1.Text);
+                    }
                     Find<TextBox>(f, "UIDStartAddrTxb").Text = "123456789";
                     Find<Button>(f, "saveBtn").PerformClick();
                     Assert.True(f.Visible);
@@ -172,7 +187,7 @@ namespace VelsaBex.Tests
                 Assert.Contains("提示: 起始地址长度不能超过4字节", runner.Messages);
                 ParameterConfigObject p = runner.Form.ParameterConfigObject;
                 Assert.Equal(new byte[] { 1, 0, 0, 0, 0x00, 0x80, 0, 0 }, p.UIDConfig);
-                Assert.Equal(0xAB, p.UidConstant[0]);
+                Assert.Equal(new byte[] { 0xAB, 0x01 }, p.UidConstant.Take(2));
                 UidEncryptionForm uid = (UidEncryptionForm)runner.Field("uidEncryptionForm");
                 Assert.Equal(0x8000u, uid.remosterAddr);
                 Open(runner, "text_UidEncryption", "uidEncryptionForm", f =>

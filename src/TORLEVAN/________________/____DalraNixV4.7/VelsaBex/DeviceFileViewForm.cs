@@ -269,7 +269,7 @@ namespace VelsaBex
             this.txb_ConfigNote.Text = Encoding.UTF8.GetString(p.ConfigReadNote);
             //滚动码
             this.EnableRollingCodeCbx.Checked = p.RollingCodeEnabled != 0;
-            this.RollingByteLenTbx.Text = p.RollingCodeLen.ToString();
+            this.RollingByteLenTbx.Text = (p.RollingCodeLen >> 4).ToString();
             this.RollingStartAddrTbx.Text = p.RollingCodeStartAddr.ToString("X");
             this.RollingInitValueTbx.Text = p.RollingCodeInitVal.ToString("X");
             this.RollingStepValue.Text = p.RollingCodeStepVal.ToString("X");
