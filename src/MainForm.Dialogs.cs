@@ -42,7 +42,7 @@ namespace VelsaBex
             this.ParameterConfigObject.Manufacturer = (ushort)_manufactureSelect;
             this.ParameterConfigObject.IcSeries = (ushort)_icSeriesSelect;
             this.ParameterConfigObject.IcNum = (ushort)_IcModelSelect;
-            if (!(this.icInfoClass.GetByteAddrInfo((ushort)_manufactureSelect, (ushort)_icSeriesSelect, (ushort)_IcModelSelect) ?? new List<ByteAddrInfo>())
+            if (!(this.icInfoClass.GetByteAddrInfo(this.ParameterConfigObject.Manufacturer, this.ParameterConfigObject.IcSeries, this.ParameterConfigObject.IcNum) ?? new List<ByteAddrInfo>())
                 .Select(b => b.ByteAddr).SequenceEqual(this.ParameterConfigObject.ByteAddrList.Select(b => b.ByteAddr)))
                 this.ParameterConfigObject.ReadArithmeticOperationByteAddr();
             this.ParameterConfigObject.ReadByteAddrDescribe();
