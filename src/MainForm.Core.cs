@@ -92,6 +92,11 @@ namespace VelsaBex
         }
 
         /// <summary>
+        /// 日志字体: 每个字号一个
+        /// </summary>
+        private Dictionary<int, Font> logFonts = new Dictionary<int, Font>();
+
+        /// <summary>
         /// 日志: 颜色序号, 字号, 内容
         /// </summary>
         public void appendLog(int colorNum, int fontSize, string statusMessage)
@@ -103,7 +108,11 @@ namespace VelsaBex
             }
             this.downLogTbx.SelectionStart = this.downLogTbx.TextLength;
             this.downLogTbx.SelectionColor = this.colorList[colorNum];
-            this.downLogTbx.SelectionFont = new Font(this.downLogTbx.Font.FontFamily, fontSize * 0.9f);
+            if (!this.logFonts.ContainsKey(fontSize))
+            {
+                this.logFonts[fontSize] = new Font(this.downLogTbx.Font.FontFamily, fontSize * 0.9f);
+            }
+            this.downLogTbx.SelectionFont = this.logFonts[fontSize];
             this.downLogTbx.AppendText(String.Format("{0} {1} \r\n", DateTime.Now.ToString(), statusMessage));
             this.downLogTbx.ScrollToCaret();
             if (UDBTest.frmLogOpen)

@@ -206,6 +206,7 @@ namespace VelsaBex
             this.ProPage.Controls.Add(this.groupBox11);
             this.ProPage.Controls.Add(this.groupBox6);
             this.ProPage.Controls.Add(this.groupBox3);
+            this.ProPage.Controls.Add(this.ProgramBox);
             this.ProPage.Controls.Add(this.groupBox1);
             this.ProPage.Location = new System.Drawing.Point(4, 22);
             this.ProPage.Name = "ProPage";
@@ -1008,6 +1009,7 @@ namespace VelsaBex
             // 
             // ProgramBox
             // 
+            this.ProgramBox.Controls.Add(this.panelRemoteFile);
             this.ProgramBox.Location = new System.Drawing.Point(664, 304);
             this.ProgramBox.Name = "ProgramBox";
             this.ProgramBox.Size = new System.Drawing.Size(322, 110);
@@ -1025,7 +1027,7 @@ namespace VelsaBex
             this.panelRemoteFile.Controls.Add(this.cb_RemoteEncrypt);
             this.panelRemoteFile.Controls.Add(this.btn_GenerateRemote);
             this.panelRemoteFile.Controls.Add(this.btn_LoadRemote);
-            this.panelRemoteFile.Location = new System.Drawing.Point(0, 0);
+            this.panelRemoteFile.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelRemoteFile.Name = "panelRemoteFile";
             this.panelRemoteFile.Size = new System.Drawing.Size(310, 88);
             this.panelRemoteFile.TabIndex = 0;

@@ -26,6 +26,8 @@ namespace VelsaBex
             this.Remote.StartPosition = FormStartPosition.CenterParent;
             this.Remote.ClientSize = this.panelRemoteFile.Size;
             this.Remote.Controls.Add(this.panelRemoteFile);
+            //窗口关闭后面板回到编程页的 ProgramBox
+            this.Remote.VisibleChanged += (s, e) => (this.Remote.Visible ? this.Remote.Controls : this.ProgramBox.Controls).Add(this.panelRemoteFile);
             this.activationRemotSN.SelectedIndex = 0;
         }
 
@@ -35,7 +37,7 @@ namespace VelsaBex
             if (this.activationRemotSN.SelectedIndex == 1)
             {
                 RemoteKeyInputForm keyForm = new RemoteKeyInputForm(this);
-                keyForm.ShowDialog(this.Remote);
+                keyForm.ShowDialog(this.panelRemoteFile.FindForm());
                 if (!keyForm.IsCancel)
                 {
                     this.RemotePassword.Text = RemoteFileKey = SNStr = keyForm.InputKey;
@@ -59,7 +61,7 @@ namespace VelsaBex
         {
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Filter = "Remote file|*.dpd;*.dpe";
-            if (dialog.ShowDialog(this.Remote) != DialogResult.OK)
+            if (dialog.ShowDialog(this.panelRemoteFile.FindForm()) != DialogResult.OK)
             {
                 return;
             }
@@ -117,13 +119,13 @@ namespace VelsaBex
             return 0;
         }
 
-        //加密并锁定(Edit.dpe): 与锁定文件同样用密钥还原
+        //加密并锁定(Edit.dpe): 以密钥还原; dataEncription 的加密本工具不能还原, 0x5a 标记不符时返回0
         private int remoteFileHanderPasswordProcect(string fileName, string key)
         {
             return this.remoteFileHanderOpenUid(fileName, key);
         }
 
-        //加密文件(Edit.dpe): 参数块未变
+        //加密文件(Edit.dpe): 参数块经 dataEncription 加密, 本工具不能还原, 0x5a 标记不符时返回0
         private int remoteFileHanderPasswordFix(string fileName, string key)
         {
             return this.remoteFileHanderFileName(fileName, key);

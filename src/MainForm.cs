@@ -165,6 +165,7 @@ namespace VelsaBex
                 HttpWebRequest hwqHttpWebRequest = (HttpWebRequest)WebRequest.Create(S_updatestr);
                 StreamReader srStreamReader = new StreamReader(hwqHttpWebRequest.GetResponse().GetResponseStream(),System.Text.Encoding.UTF8);
                 string readToEnd = srStreamReader.ReadToEnd();
+                srStreamReader.Close();
 
 
                 string updatestr = Application.StartupPath + "/" + "SoftwareVersionInfo.xml";
@@ -327,7 +328,10 @@ namespace VelsaBex
                 updateHelper.it = this;
                 updateHelper.DoUpdate(SoftwareURL);
             }
-            catch { }
+            catch (Exception e)
+            {
+                appendLog(1, 10, e.Message);
+            }
         }
 
         private void getSoftwareInfo()
@@ -459,7 +463,7 @@ namespace VelsaBex
                     src = new byte[2] { 0x5a, 0xa5 };
                     Array.Copy(src, 0, buffer, 30, 2);
                     filename = "Edit.dpe";
-                    dataPkgEncriptionWithFrameSizeAlign(buffer);
+                    buffer = dataPkgEncriptionWithFrameSizeAlign(buffer);
                     Array.Copy(buffer, 0, sbuffer, 0, totalLength);
                     break;
                 case 2:
@@ -472,7 +476,7 @@ namespace VelsaBex
                     src = new byte[2] { 0x3c, 0xc3 };
                     Array.Copy(src, 0, buffer, 30, 2);
                     filename = "Edit.dpe";
-                    dataPkgEncriptionWithFrameSizeAlign(buffer);
+                    buffer = dataPkgEncriptionWithFrameSizeAlign(buffer);
                     Array.Copy(buffer, 0, sbuffer, 0, totalLength);
                     break;
                 case 3:
@@ -515,7 +519,7 @@ namespace VelsaBex
                         }
                     }
                     fileRes = true;
-                    sfs.Read(sbuffer, (0xc0 + 16 * i), (int)(addrlist[i].AddressEnd - addrlist[i].AddressStart + 1));
+                    sfs.Read(sbuffer, totalLength, (int)(addrlist[i].AddressEnd - addrlist[i].AddressStart + 1));
                     sfs.Close();
                     totalLength += (int)(addrlist[i].AddressEnd - addrlist[i].AddressStart + 1);
                 }
@@ -741,7 +745,7 @@ namespace VelsaBex
                     return 0;
                 }
 
-                FileStream fs = new FileStream(fileListViewManager.FileInfos[i].file, FileMode.Open);
+                using FileStream fs = new FileStream(fileListViewManager.FileInfos[i].file, FileMode.Open);
 
                 while (true)
                 {
@@ -757,7 +761,10 @@ namespace VelsaBex
                         break;
                     }
                     //FIRMWARE UPLOAD
-                    this.sendSetCommandDataPackageByDeviceProtocal(CMD.CMD_UPLOAD_FIRMWARE_DATA, currReadBytes, 5000);
+                    if (this.sendSetCommandDataPackageByDeviceProtocal(CMD.CMD_UPLOAD_FIRMWARE_DATA, currReadBytes, 5000) != 0x41)
+                    {
+                        return 0;
+                    }
 
                     fileListViewManager.FileInfos[i].fileUploadStatus =
                         ((double)fs.Position / (double)fs.Length).ToString("p");
@@ -1812,7 +1819,7 @@ namespace VelsaBex
         private void AutoRemoveReadProtCbx_CheckedChanged(object sender, EventArgs e)
         {
             this._autoRemoveReadProt = this.AutoRemoveReadProtCbx.Checked;
-            if ((this._autoRemoveReadProt == true) && (this.readProtectLevelCbx.SelectedValue != this.commandManager.GetCommand("MAIN_DEVICE_READPRODUCTLEVEL2").Desc[LanguageType]))
+            if ((this._autoRemoveReadProt == true) && ((string)this.readProtectLevelCbx.SelectedItem != this.commandManager.GetCommand("MAIN_DEVICE_READPRODUCTLEVEL2").Desc[LanguageType]))
             {
                 if ((DialogResult.Cancel == MessageBox.Show(commandManager.GetCommand("MAIN_TIP_REOPAND").Desc[LanguageType], this.commandManager.GetCommand("TIP_TILTE").Desc[LanguageType], MessageBoxButtons.OKCancel)))
                 {
@@ -2028,8 +2035,8 @@ namespace VelsaBex
                 {
                     MessageBox.Show(String.Format("【" + commandManager.GetCommand("PROTOCAL_NOT_SUPERT").Desc[LanguageType] + "：{0}!" + "】\r\n" +
                         commandManager.GetCommand("SOTEWARE_CURRENT_VERSION").Desc[LanguageType] + "    【{1}】\r\n" +
-                        commandManager.GetCommand("FIRMWARE_CURRENT_VERSION").Desc[LanguageType] + "    【{2}】", commandManager.GetCommand("TIP_HINT").Desc[LanguageType],
-                        SoftwareVersion, ApplyFirmwareVer));
+                        commandManager.GetCommand("FIRMWARE_CURRENT_VERSION").Desc[LanguageType] + "    【{2}】",
+                        ApplyFirmwareVer, SoftwareVersion, ApplyFirmwareVer), commandManager.GetCommand("TIP_HINT").Desc[LanguageType]);
                     return false;
                 }
             }
@@ -2039,14 +2046,10 @@ namespace VelsaBex
 
         private void CheckFirmWareVersion()
         {
-            selectedDeviceVersion[0] = (byte)(this.manageProtocal.devStatus.FirewareVersion >> 8) == 0 ? (byte)(this.manageProtocal.devStatus.FirewareVersion >> 0) :
-                (byte)(this.manageProtocal.devStatus.FirewareVersion >> 8);
-            selectedDeviceVersion[1] = (byte)(this.manageProtocal.devStatus.FirewareVersion >> 8) == 0 ? (byte)(this.manageProtocal.devStatus.FirewareVersion >> 0) :
-               (byte)(this.manageProtocal.devStatus.FirewareVersion >> 8);
-            selectedDeviceVersion[2] = (byte)(this.manageProtocal.devStatus.FirewareVersion >> 24) == 0 ? (byte)(this.manageProtocal.devStatus.FirewareVersion >> 16) :
-               (byte)(this.manageProtocal.devStatus.FirewareVersion >> 24);
-            selectedDeviceVersion[3] = (byte)(this.manageProtocal.devStatus.FirewareVersion >> 24) == 0 ? (byte)(this.manageProtocal.devStatus.FirewareVersion >> 16) :
-               (byte)(this.manageProtocal.devStatus.FirewareVersion >> 24);
+            selectedDeviceVersion[0] = (byte)(this.manageProtocal.devStatus.FirewareVersion >> 0);
+            selectedDeviceVersion[1] = (byte)(this.manageProtocal.devStatus.FirewareVersion >> 8);
+            selectedDeviceVersion[2] = (byte)(this.manageProtocal.devStatus.FirewareVersion >> 16);
+            selectedDeviceVersion[3] = (byte)(this.manageProtocal.devStatus.FirewareVersion >> 24);
             selectDevice = String.Format("{0:F0}.{1:F0}.{2:F0}.{3:F0}", selectedDeviceVersion[2], selectedDeviceVersion[3], selectedDeviceVersion[0], selectedDeviceVersion[1]);
         }
         internal bool UploadFile()
@@ -2270,6 +2273,7 @@ namespace VelsaBex
             }
             catch (Exception ex)
             {
+                this.appendLog(1, 10, ex.Message);
             }
             finally
             {

@@ -187,9 +187,10 @@ namespace VelsaBex
             {
                 bit = GetbbyteAddrValue((uint)this.paramConfigObj.ByteAddrDescribe[m].DescribeBit);
                 addrReg = this.paramConfigObj.ByteAddrDescribe[m].addrValue;
-                for(int n = 0; n < this.paramConfigObj.ByteAddrDescribe[m].Describe.Count; n++ )
+                int row = this.GetDescribeRow(m);
+                for(int n = 0; n < this.paramConfigObj.ByteAddrDescribe[m].Describe.Count && n < this.paramConfigObj.ByteAddrDescribe[m].Value.Count; n++ )
                 {
-                    if((this.dv_Data.Rows[m+n].Cells[1].Style.BackColor).Equals(Color.FromArgb(235, 235, 235)))
+                    if((this.dv_Data.Rows[row + n].Cells[1].Style.BackColor).Equals(Color.FromArgb(235, 235, 235)))
                     {
                         tmp = bit<<(int)this.paramConfigObj.ByteAddrDescribe[m].bit;
                         tmp &= 0xffffffff;
@@ -259,13 +260,15 @@ namespace VelsaBex
                     /* 设置指定所选行其它单元格背景颜色 */
                     for (int n = 0; n < this.paramConfigObj.ByteAddrDescribe.Count; n++)
                     {
-                        for (int m = 0; m < this.paramConfigObj.ByteAddrDescribe[n].Value.Count; m++)
+                        int row = this.GetDescribeRow(n);
+                        int count = Math.Min(this.paramConfigObj.ByteAddrDescribe[n].Describe.Count, this.paramConfigObj.ByteAddrDescribe[n].Value.Count);
+                        for (int m = 0; m < count; m++)
                         {
-                            if ((this.dv_Data.Rows[n + m].Cells[0].Style.BackColor).Equals(Color.FromArgb(235, 235, 235)))
+                            if ((this.dv_Data.Rows[row + m].Cells[0].Style.BackColor).Equals(Color.FromArgb(235, 235, 235)))
                             {
-                                this.dv_Data.Rows[n + m].Cells[0].Style.BackColor = Color.FromArgb(248, 248, 248);
-                                this.dv_Data.Rows[n + m].Cells[1].Style.BackColor = Color.FromArgb(248, 248, 248);
-                                if (rowIndex >= n && rowIndex <= (n + this.paramConfigObj.ByteAddrDescribe[n].Value.Count))
+                                this.dv_Data.Rows[row + m].Cells[0].Style.BackColor = Color.FromArgb(248, 248, 248);
+                                this.dv_Data.Rows[row + m].Cells[1].Style.BackColor = Color.FromArgb(248, 248, 248);
+                                if (rowIndex >= row && rowIndex < (row + count))
                                 {
                                     this.dv_Data.Rows[rowIndex].Cells[0].Style.BackColor = Color.FromArgb(235, 235, 235);
                                     this.dv_Data.Rows[rowIndex].Cells[1].Style.BackColor = Color.FromArgb(235, 235, 235);
@@ -273,13 +276,26 @@ namespace VelsaBex
                             }
                             else
                             {
-                                this.dv_Data.Rows[n + m].Cells[0].Style.BackColor = Color.FromArgb(248, 248, 248);
+                                this.dv_Data.Rows[row + m].Cells[0].Style.BackColor = Color.FromArgb(248, 248, 248);
                             }
                         }
-                        n += (this.paramConfigObj.ByteAddrDescribe[n].Value.Count - 1) > 0 ? (this.paramConfigObj.ByteAddrDescribe[n].Value.Count - 1) : 0;
                     }
                 }
             }
+        }
+        /// <summary>
+        /// 描述m的第一个取值行: dvLoadData 中之前各描述所占的行, 加上本描述取值前的空行
+        /// </summary>
+        private int GetDescribeRow(int m)
+        {
+            int row = 0;
+            for (int i = 0; i <= m; i++)
+            {
+                ByteAddrDescribe describe = this.paramConfigObj.ByteAddrDescribe[i];
+                int blank = describe.Describe.Count <= 1 ? 0 : Math.Max(Math.Min(describe.Value.Count, 3) - 2, 0);
+                row += i == m ? blank : describe.Describe.Count <= 1 ? 1 : blank + Math.Min(describe.Describe.Count, describe.Value.Count) + 1;
+            }
+            return row;
         }
         private void cb_ByteAddEnable_CheckedChanged(object sender, EventArgs e)
         {

@@ -242,6 +242,15 @@ namespace VelsaBex
                     return false;
                 }
             }
+            foreach (TextBox tbx in new TextBox[] { ConstantByte0, ConstantByte1, ConstantByte2, ConstantByte3, ConstantByte4, ConstantByte5,
+                ConstantByte6, ConstantByte7, ConstantByte8, ConstantByte9, ConstantByte10, ConstantByte11, UIDStartAddrTxb })
+            {
+                if (ControlUtils.checkHexNumberValue(tbx.Text, 1, 8) == false)
+                {
+                    MessageBox.Show(this, LanguageType == 0 ? "请输入16进制数" : "Please enter a hexadecimal number", LanguageType == 0 ? "提示" : "Prompt");
+                    return false;
+                }
+            }
 
             return true;
         }
@@ -255,6 +264,7 @@ namespace VelsaBex
             if (startAddrTxb.Text.Length == 0)
             {
                 UIDPwdLenTbx.Items[0] = "0";
+                this.addrWidth = 0;
             }
             else
             {
@@ -369,7 +379,6 @@ namespace VelsaBex
         private void UidEncryptionForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             paramConfigObj = null;
-            this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
 

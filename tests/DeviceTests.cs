@@ -30,6 +30,7 @@ namespace VelsaBex.Tests
                 string log = runner.Control<RichTextBox>("downLogTbx").Text;
                 Assert.Contains("HID Manufacturer - DalraNix (emulated)", log);
                 Assert.Contains("OfflineDownLoader Mini", log);
+                Assert.Contains("固件版本: 0.1.0.1", log);
                 runner.Control<ComboBox>("eraseTypeCbx").SelectedIndex = 2;
                 Assert.Equal(0x41, runner.Call("setFlashEraseMethod"));
                 runner.Control<Button>("openDeviceBtn").PerformClick();

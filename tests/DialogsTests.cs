@@ -114,20 +114,28 @@ namespace VelsaBex.Tests
                 p.ByteAddrList.Clear();
                 p.ByteAddrList.Add(new ByteAddrInfo(0x4805, 0xF1));
                 p.ReadByteAddrDescribe();
-                /* OPT3 位2 IWDG_HW: 软件 / 硬件 */
-                p.ByteAddrDescribe[0] = new ByteAddrDescribe { addrValue = 0, bit = 2, DescribeBit = 1, Describe = new List<string> { "IWDG sw", "IWDG hw" }, Value = new List<string> { "0", "1" } };
+                /* 整字节一行(行0), 之后 OPT3 位2 IWDG_HW 与位3 LSI_EN 各占多行: 取值行 1-2 与 4-5 */
+                p.ByteAddrDescribe.Add(new ByteAddrDescribe { addrValue = 0, bit = 2, DescribeBit = 1, Describe = new List<string> { "IWDG sw", "IWDG hw" }, Value = new List<string> { "0", "1" } });
+                p.ByteAddrDescribe.Add(new ByteAddrDescribe { addrValue = 0, bit = 3, DescribeBit = 1, Describe = new List<string> { "LSI off", "LSI on" }, Value = new List<string> { "0", "1" } });
                 Form form = (Form)runner.Field("optionByteForm");
                 Func<string, object[], object> call = (m, a) => form.GetType().GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, a);
                 runner.Form.DefaultByteAddrList = p.ByteAddrList;
                 call("OptionByteForm_Load", new object[] { form, EventArgs.Empty });
                 DataGridView rows = Find<DataGridView>(form, "dv_Data");
-                Assert.Equal(System.Drawing.Color.FromArgb(235, 235, 235), rows.Rows[0].Cells[1].Style.BackColor);
-                rows.Rows[0].Cells[1].Style.BackColor = rows.Rows[0].Cells[0].Style.BackColor;
-                rows.Rows[1].Cells[1].Style.BackColor = System.Drawing.Color.FromArgb(235, 235, 235);
+                System.Drawing.Color chosen = System.Drawing.Color.FromArgb(235, 235, 235);
+                Assert.Equal(chosen, rows.Rows[1].Cells[1].Style.BackColor);
+                Assert.Equal(chosen, rows.Rows[4].Cells[1].Style.BackColor);
+                /* 改选中行的值: 按各描述的行查找, 不越界 */
+                rows.CurrentCell = rows.Rows[1].Cells[1];
+                rows.Rows[1].Cells[1].Value = "00";
+                Assert.Equal(chosen, rows.Rows[1].Cells[1].Style.BackColor);
+                rows.Rows[1].Cells[1].Style.BackColor = rows.Rows[0].Cells[0].Style.BackColor;
+                rows.Rows[2].Cells[1].Style.BackColor = chosen;
+                rows.Rows[5].Cells[1].Style.BackColor = chosen;
                 form.DialogResult = DialogResult.OK;
                 call("OptionByteForm_FormClosing", new object[] { form, new FormClosingEventArgs(CloseReason.UserClosing, false) });
-                Assert.Equal(0xF5u, p.ByteAddrList[0].ByteValue);
-                Assert.Equal("4805=F5", File.ReadAllLines(Path.Combine(Application.StartupPath, "OptionByte.ini"))[1]);
+                Assert.Equal(0xFDu, p.ByteAddrList[0].ByteValue);
+                Assert.Equal("4805=FD", File.ReadAllLines(Path.Combine(Application.StartupPath, "OptionByte.ini"))[1]);
             }
         }
 
@@ -156,8 +164,11 @@ namespace VelsaBex.Tests
                 {
                     Assert.Equal("12345678", Find<TextBox>(f, "RollingStartAddrTbx").Text);
                     Assert.Equal("2A", Find<TextBox>(f, "RollingStepValue").Text);
+                    /* 不保存而关闭: 修改不生效 */
+                    Find<TextBox>(f, "RollingStepValue").Text = "3B";
                     f.Close();
                 });
+                Assert.Equal(0x2Au, p.RollingCodeStepVal);
             }
         }
 
@@ -185,10 +196,11 @@ namespace VelsaBex.Tests
                     Find<Button>(f, "saveBtn").PerformClick();
                 });
                 Assert.Contains("提示: 起始地址长度不能超过4字节", runner.Messages);
+                UidEncryptionForm uid = (UidEncryptionForm)runner.Field("uidEncryptionForm");
+                Assert.Equal(DialogResult.OK, uid.DialogResult);
                 ParameterConfigObject p = runner.Form.ParameterConfigObject;
                 Assert.Equal(new byte[] { 1, 0, 0, 0, 0x00, 0x80, 0, 0 }, p.UIDConfig);
                 Assert.Equal(new byte[] { 0xAB, 0x01 }, p.UidConstant.Take(2));
-                UidEncryptionForm uid = (UidEncryptionForm)runner.Field("uidEncryptionForm");
                 Assert.Equal(0x8000u, uid.remosterAddr);
                 Open(runner, "text_UidEncryption", "uidEncryptionForm", f =>
                 {

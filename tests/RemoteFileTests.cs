@@ -65,6 +65,8 @@ namespace VelsaBex.Tests
                 }, () => ((ToolStripMenuItem)runner.Field("REMOTEToolStripMenuItem")).PerformClick());
 
                 Assert.Equal("12345678", ((TextBox)runner.Field("RemotePassword")).Text);
+                // 窗口关闭后面板回到编程页
+                Assert.Same(runner.Field("ProgramBox"), ((Control)runner.Field("panelRemoteFile")).Parent);
                 Assert.Equal(new[] { "远程文件生成加密文件并锁定！\r\n【SN:12345678】\r\n" + dir + "/Edit.dpe" }, texts);
                 Assert.Equal(0xc0, new FileInfo(Path.Combine(dir, "Edit.dpe")).Length);
             }
@@ -143,11 +145,22 @@ namespace VelsaBex.Tests
                     string file;
                     Assert.Equal(0, form.generateRemoteFile(out file));
                     Assert.Equal(Path.Combine(dir, names[kind]), file);
-                    Assert.Equal(expected[kind], File.ReadAllBytes(file));
+                    byte[] written = File.ReadAllBytes(file);
 
                     box.Parameters.Clear();
-                    Assert.Equal(0x41, runner.Call("remoteFileHander", file, "12345678", null));
+                    object loaded = runner.Call("remoteFileHander", file, "12345678", null);
                     Assert.Equal(new[] { modes[kind] }, box.Parameters[CMD.CMD_SET_REMOTE_FILE]);
+                    if (names[kind] == "Edit.dpe")
+                    {
+                        // dataEncription 加密了参数块: 文件不是明文, 本工具不能把它还原进设备
+                        Assert.Equal(0xc0, written.Length);
+                        Assert.NotEqual(expected[kind], written);
+                        Assert.Equal(0, loaded);
+                        Assert.False(box.Parameters.ContainsKey(CMD.CMD_SET_SWD_SPEED));
+                        continue;
+                    }
+                    Assert.Equal(expected[kind], written);
+                    Assert.Equal(0x41, loaded);
                     Assert.Equal(new[] { plain[0] }, box.Parameters[CMD.CMD_SET_SWD_SPEED]);
                     Assert.Equal(new[] { plain[1] }, box.Parameters[CMD.CMD_SET_VOLTAGE]);
                     Assert.Equal(new[] { plain[2], plain[3] }, box.Parameters[CMD.CMD_SET_NEED_CHECK]);
@@ -159,6 +172,32 @@ namespace VelsaBex.Tests
                 box.Parameters.Clear();
                 Assert.Equal(0, runner.Call("remoteFileHander", Path.Combine(dir, "Edit.dpd"), "00000000", null));
                 Assert.False(box.Parameters.ContainsKey(CMD.CMD_SET_SWD_SPEED));
+
+                // 两个文件(bin 与 s19 的映像 01 02 03 04): 数据依次接在参数块与地址表(0xc0 + 2 * 16)之后
+                string bin = Path.Combine(dir, "a.bin");
+                File.WriteAllBytes(bin, new byte[] { 1, 2, 3 });
+                string s19 = Path.Combine(dir, "b.s19");
+                File.WriteAllLines(s19, new[] { "S1078000010203046E", "S9030000FC" });
+                runner.Call("addFiles", new object[] { new[] { bin, s19 } });
+                form.REMOTE_PASSTYPE = 0;
+                string two;
+                Assert.Equal(0, form.generateRemoteFile(out two));
+                Assert.Equal(new byte[] { 1, 2, 3, 1, 2, 3, 4 }, File.ReadAllBytes(two).Skip(0xe0));
+            }
+        }
+
+        [Fact]
+        public void ProgrammingPageShowsTheRemoteFileSectionAndItGenerates()
+        {
+            using (FormRunner runner = new FormRunner())
+            {
+                string dir = NewDir();
+                Control panel = (Control)runner.Field("panelRemoteFile");
+                Assert.Same(runner.Control<TabPage>("ProPage"), panel.Parent.Parent);
+                Assert.True(panel.Visible);
+                ((TextBox)runner.Field("Edit_fileName")).Text = dir;
+                ((Button)runner.Field("btn_GenerateRemote")).PerformClick();
+                Assert.True(File.Exists(Path.Combine(dir, "Edit.dpd")));
             }
         }
 

@@ -44,6 +44,8 @@ namespace VelsaBex
 
         private void RollingCodeForm_Load(object sender, EventArgs e)
         {
+            //上次保存的结果不带到这次 (Mono 的 ShowDialog 不清除它)
+            this.DialogResult = DialogResult.None;
             loadParameters();
         }
 
@@ -117,7 +119,10 @@ namespace VelsaBex
 
         private void RollingCodeForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            saveParameters();
+            if (this.DialogResult == DialogResult.OK)
+            {
+                saveParameters();
+            }
         }
 
         private void EnableRollingCodeCbx_CheckedChanged(object sender, EventArgs e)
@@ -158,15 +163,15 @@ namespace VelsaBex
 
         private void RollingText_MouseEnter(object sender, EventArgs e)
         {
-            if ((sender as Control).Name.Contains("Rolling-Start-Addr"))
+            if ((sender as Control).Name.Contains("RollingStartAddr"))
             {
                 rollingNote.Text = "Rolling-Start-Addr";
             }
-            else if ((sender as Control).Name.Contains("Rolling-Init-Value"))
+            else if ((sender as Control).Name.Contains("RollingInitValue"))
             {
                 rollingNote.Text = "Rolling-Init-Value";
             }
-            else if ((sender as Control).Name.Contains("Rolling-Step"))
+            else if ((sender as Control).Name.Contains("RollingStep"))
             {
                 rollingNote.Text = "Rolling-Step";
             }

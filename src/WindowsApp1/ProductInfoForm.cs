@@ -43,9 +43,9 @@ namespace VelsaBex
             }
             else
             {
-                cb_GD32.Enabled = (supportFlag[0] & 0x01) > 0 ? true : false;
-                cb_STM32.Enabled = (supportFlag[0] & 0x02) > 0 ? true : false;
-                cb_STM8.Enabled = (supportFlag[0] & 0x04) > 0 ? true : false;
+                cb_GD32.Checked = (supportFlag[0] & 0x01) > 0 ? true : false;
+                cb_STM32.Checked = (supportFlag[0] & 0x02) > 0 ? true : false;
+                cb_STM8.Checked = (supportFlag[0] & 0x04) > 0 ? true : false;
             }
         }
         public void load()

@@ -51,6 +51,7 @@ namespace VelsaBex
                 }
                 else
                 {
+                    downLogTbx.SelectionColor = downLogTbx.ForeColor;
                     downLogTbx.AppendText(String.Format("{0}{1}\r\n\r\n", System.DateTime.Now.ToString(), statusToMessageMap[(int)statusCode]));
                 }
             });
@@ -76,6 +77,7 @@ namespace VelsaBex
                 }
                 else
                 {
+                    downLogTbx.SelectionColor = downLogTbx.ForeColor;
                     downLogTbx.AppendText(String.Format("{0}{1}\r\n\r\n", System.DateTime.Now.ToString(), statusMessage));
                 }
             });

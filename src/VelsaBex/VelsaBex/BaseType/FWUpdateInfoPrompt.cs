@@ -46,6 +46,9 @@ namespace VelsaBex
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
