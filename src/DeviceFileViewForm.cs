@@ -1,12 +1,7 @@
-using Microsoft.Win32;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO.Ports;
-using System.Management;
-using System.Runtime.CompilerServices;
 using System.Text;
-using System.Timers;
 using System.Windows.Forms;
 namespace VelsaBex
 {
@@ -141,7 +136,6 @@ namespace VelsaBex
         private DataGridViewTextBoxColumn Column2;
         private CheckBox cb_ByteAddEnable;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool PreFilterMessage(ref Message m)
         {
             //下拉框上的滚轮消息取消, 以免改变显示的设备参数
@@ -150,19 +144,16 @@ namespace VelsaBex
         }
         public bool IsCancel
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.isCancel;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.isCancel = value;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public DeviceFileViewForm(MainForm mform) : base()
+        public DeviceFileViewForm(MainForm mform)
         {
             this.InitializeComponent();
             this.mainForm = mform;
@@ -170,18 +161,15 @@ namespace VelsaBex
             this.initParameters();
             DalraNix.LanguageOption.Dictionary.formlanguage(this, DalraNix.LanguageOption.Dictionary.LanguageType);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FormSample_MouseWheel(object sender, MouseEventArgs e)
         {
             //滚轮滚动参数面板
             this.paramPanel.AutoScrollPosition = new Point(0, -this.paramPanel.AutoScrollPosition.Y - e.Delta);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void paramPanel_MouseEnter(object sender, EventArgs e)
         {
             this.paramPanel.Focus();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void initParameters()
         {
             CommandManager commandManager = this.mainForm.commandManager;
@@ -210,7 +198,6 @@ namespace VelsaBex
         /// <summary>
         /// 读取设备中存储的固件文件; 返回文件个数, 失败返回 -1
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int loadDeviceFileInfo()
         {
             this.deviceFileListView.Items.Clear();
@@ -244,7 +231,6 @@ namespace VelsaBex
         /// <summary>
         /// 显示设备参数(主界面 ParameterConfigObject 中从设备读取的值)
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void loadParametersInfo()
         {
             ParameterConfigObject p = this.mainForm.ParameterConfigObject;
@@ -311,7 +297,6 @@ namespace VelsaBex
                 this.dv_Data.Rows.Add("0x" + byteAddr.ByteAddr.ToString("X4"), "0x" + byteAddr.ByteValue.ToString("X2"));
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void loadUidConstant()
         {
             TextBox[] constantBytes = { this.ConstantByte0, this.ConstantByte1, this.ConstantByte2, this.ConstantByte3, this.ConstantByte4, this.ConstantByte5,
@@ -321,14 +306,12 @@ namespace VelsaBex
                 constantBytes[i].Text = this.mainForm.ParameterConfigObject.UidConstant[i].ToString("X2");
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void load()
         {
             this.loadParametersInfo();
             this.loadUidConstant();
             Application.AddMessageFilter(this);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ManufacturerCbx_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.icSeriesCbx.Items.Clear();
@@ -337,14 +320,12 @@ namespace VelsaBex
                 this.icSeriesCbx.Items.AddRange(this.icInfoClass.GetIcSerialList(((Manufactor)this.ManufacturerCbx.SelectedItem).ManufactorID, MainForm.DevType).ToArray());
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetReadProtect()
         {
             CommandManager commandManager = this.mainForm.commandManager;
             this.readProtectLevelCbx.Items.Add(commandManager.GetCommand("MAIN_DEVICE_ICREADLEVEL1").Desc[MainForm.LanguageType]);
             this.readProtectLevelCbx.Items.Add(commandManager.GetCommand("MAIN_DEVICE_ICREADLEVEL2").Desc[MainForm.LanguageType]);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void icSeriesCbx_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.cmb_IcModel.Items.Clear();
@@ -357,30 +338,25 @@ namespace VelsaBex
         /// <summary>
         /// 设备参数设置到主界面的控件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveConfigToUIBtn_Click(object sender, EventArgs e)
         {
             this.mainForm.GetBaseInfo();
             this.Close();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeviceFileViewForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             Application.RemoveMessageFilter(this);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetDvDataLanguage()
         {
             this.Column1.HeaderText = MainForm.LanguageType == 0 ? "地址" : "Address";
             this.Column2.HeaderText = MainForm.LanguageType == 0 ? "值" : "Value";
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Cmb_MouseLeave(object sender, EventArgs e)
         {
             //离开下拉框后滚轮交给参数面板
             this.paramPanel.Focus();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)
@@ -389,7 +365,6 @@ namespace VelsaBex
             }
             base.Dispose(disposing);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new Container();

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using System.Management;
-using System.Security.Cryptography;
 
 namespace VelsaBex
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Management;
 
 namespace VelsaBex
 {
@@ -18,32 +16,26 @@ namespace VelsaBex
         private Button button1;
         public bool isprompt;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FWUpdateInfoPrompt(List<string> updainfo)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void button1_Click(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void button2_Click(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FWUpdateInfoPrompt_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FWUpdateInfoPrompt_Load(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -51,7 +43,6 @@ namespace VelsaBex
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
         }

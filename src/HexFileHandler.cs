@@ -57,8 +57,7 @@ namespace VelsaBex
         /// <summary>
         /// HEX文件读取返回地址和长度
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int getHexFileInfo(object filePath, uint instartAddr, uint inspaceSize, uint inaddrIdentification, out uint startAddr, out uint spaceSize, out uint addrIdentification)
+        public static int getHexFileInfo(string filePath, uint instartAddr, uint inspaceSize, uint inaddrIdentification, out uint startAddr, out uint spaceSize, out uint addrIdentification)
         {
             return readRecords(filePath, false, instartAddr, inspaceSize, inaddrIdentification, out startAddr, out spaceSize, out addrIdentification);
         }
@@ -66,8 +65,7 @@ namespace VelsaBex
         /// <summary>
         /// HEX文件读取返回地址和长度
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool getHexFileInfo(object filePath, out uint startAddr, out uint spaceSize)
+        public static bool getHexFileInfo(string filePath, out uint startAddr, out uint spaceSize)
         {
             uint addrIdentification;
             return getHexFileInfo(filePath, 0, 0, 0, out startAddr, out spaceSize, out addrIdentification) == 0;
@@ -76,8 +74,7 @@ namespace VelsaBex
         /// <summary>
         /// S19文件读取返回地址和长度
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int getS19FileInfo(object filePath, uint instartAddr, uint inspaceSizw, uint inaddrIdentification, out uint startAddr, out uint spaceSize, out uint addrIdentification)
+        public static int getS19FileInfo(string filePath, uint instartAddr, uint inspaceSizw, uint inaddrIdentification, out uint startAddr, out uint spaceSize, out uint addrIdentification)
         {
             return readRecords(filePath, true, instartAddr, inspaceSizw, inaddrIdentification, out startAddr, out spaceSize, out addrIdentification);
         }
@@ -88,13 +85,13 @@ namespace VelsaBex
         /// S19: "S类型LL地址数据CC", S1/S2/S3 为数据(addrIdentification 为地址字节数)
         /// 无数据时地址和长度为传入值
         /// </summary>
-        private static int readRecords(object filePath, bool s19, uint instartAddr, uint inspaceSize, uint inaddrIdentification, out uint startAddr, out uint spaceSize, out uint addrIdentification)
+        private static int readRecords(string filePath, bool s19, uint instartAddr, uint inspaceSize, uint inaddrIdentification, out uint startAddr, out uint spaceSize, out uint addrIdentification)
         {
             startAddr = instartAddr;
             spaceSize = inspaceSize;
             addrIdentification = inaddrIdentification;
             addrList.Clear();
-            string[] lines = System.IO.File.ReadAllLines((string)filePath);
+            string[] lines = System.IO.File.ReadAllLines(filePath);
             for (int n = 0; n < lines.Length; n++)
             {
                 string line = lines[n].Trim();
@@ -169,30 +166,28 @@ namespace VelsaBex
         }
 
         /// <summary>
-        /// 按 addrList 的记录(已按地址排序)生成二进制映像(空白处 0xFF)写入文件 fileObj; buffer 为映像, 长度为 get*FileInfo 得到的大小
+        /// 按 addrList 的记录(已按地址排序)生成二进制映像(空白处 0xFF)写入文件 fileName; buffer 为映像, 长度为 get*FileInfo 得到的大小
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void fillFileDataBytes(object buffer, object fileObj)
+        public static void fillFileDataBytes(byte[] buffer, string fileName)
         {
-            byte[] image = (byte[])buffer;
-            for (int i = 0; i < image.Length; i++)
+            for (int i = 0; i < buffer.Length; i++)
             {
-                image[i] = 0xff;
+                buffer[i] = 0xff;
             }
             foreach (datastruct d in addrList)
             {
                 for (int i = 0; i < d.dataLenght; i++)
                 {
-                    image[d.addr - addrList[0].addr + i] = Convert.ToByte(d.data.Substring(i * 2, 2), 16);
+                    buffer[d.addr - addrList[0].addr + i] = Convert.ToByte(d.data.Substring(i * 2, 2), 16);
                 }
             }
-            System.IO.File.WriteAllBytes((string)fileObj, image);
+            System.IO.File.WriteAllBytes(fileName, buffer);
         }
 
         /// <summary>
         /// addrList 排序: field "addr" 或 "dataLenght", rule "asc" 或 "desc"
         /// </summary>
-        private static void ListSort(object field, object rule)
+        private static void ListSort(string field, string rule)
         {
             addrList.Sort((a, b) => ("addr".Equals(field) ? a.addr.CompareTo(b.addr) : a.dataLenght.CompareTo(b.dataLenght)) * ("desc".Equals(rule) ? -1 : 1));
         }

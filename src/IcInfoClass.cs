@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace VelsaBex
 {
@@ -19,7 +18,6 @@ namespace VelsaBex
         private static List<IcModel> IcModelList;
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public IcInfoClass()
         {
             ManufactorList = new List<Manufactor>()
@@ -31,7 +29,6 @@ namespace VelsaBex
         }
 
         #region 获取厂商信息
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<Manufactor> GetManufactorList()
         {
             return ManufactorList;
@@ -39,7 +36,6 @@ namespace VelsaBex
         #endregion
 
         #region 获取IC系列表
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<IcSerial> GetIcSerialList(ushort ManufactorID, int DevType)
         {
             return IcSerialList.FindAll(s => s.ManufactorID == ManufactorID);
@@ -47,14 +43,12 @@ namespace VelsaBex
         #endregion
 
         #region 获取IC型号表
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<IcModel> GetIcModelList(ushort ManufactorID, ushort IcSerialID)
         {
             return IcModelList.FindAll(m => m.ManufactorID == ManufactorID && m.IcSerialID == IcSerialID);
         }
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<ByteAddrInfo> GetByteAddrInfo(ushort ManufactorID, ushort IcSerialID, ushort IcModelID)
         {
             IcModel model = IcModelList.Find(m => m.ManufactorID == ManufactorID && m.IcSerialID == IcSerialID && m.IcModelID == IcModelID);

@@ -4,19 +4,19 @@ namespace VelsaBex
 {
     partial class ManageProtocal
     {
-        private Object sendEntity = null;
+        private FrameEntity sendEntity = null;
         public FrameEntity SendEntity
         {
-            get { return (FrameEntity)sendEntity; }
+            get { return sendEntity; }
             set { sendEntity = value; }
         }
         /// <summary>
         /// 用于接收数据的实体
         /// </summary>
-        private Object recEntity = null;
+        private FrameEntity recEntity = null;
         public FrameEntity RecEntity
         {
-            get { return (FrameEntity)recEntity; }
+            get { return recEntity; }
             set { recEntity = value; }
         }
 
@@ -26,7 +26,7 @@ namespace VelsaBex
         /// <returns></returns>
         public byte[] ConvertFrameEntityToBytes()
         {
-            FrameEntity fEntity = (FrameEntity)sendEntity;
+            FrameEntity fEntity = sendEntity;
             Byte[] data = new Byte[PME_MACRODEFINE.FRAME_HEADER_LENGTH + fEntity.ParameterLength];
 
             data[PME_MACRODEFINE.FRAME_HEADER_POS] = fEntity.Header;
@@ -62,8 +62,7 @@ namespace VelsaBex
             fEntity.ParameterLength = rData[currIndex++];
             fEntity.ParameterArray = new Byte[fEntity.ParameterLength];
 
-            int i = 0;
-            for (i= 0; i < fEntity.ParameterLength; i++)
+            for (int i = 0; i < fEntity.ParameterLength; i++)
             {
                 fEntity.ParameterArray[i] = rData[currIndex++];
             }
@@ -96,8 +95,8 @@ namespace VelsaBex
 
         public Boolean isDataValid()
         {
-            FrameEntity sEntity = (FrameEntity)sendEntity;
-            FrameEntity rEntity = (FrameEntity)recEntity;
+            FrameEntity sEntity = sendEntity;
+            FrameEntity rEntity = recEntity;
 
             if (rEntity.FunctionType == sEntity.FunctionType &&
                 rEntity.Header == sEntity.Header &&

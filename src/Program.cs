@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Management;
-using System.Security.Cryptography;
 
 namespace VelsaBex
 {
@@ -10,7 +8,6 @@ namespace VelsaBex
         /// <summary>
         /// 应用程序的主入口点。
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [STAThread]
         static void Main()
         {

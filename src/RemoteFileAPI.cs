@@ -9,29 +9,22 @@ namespace VelsaBex
     class RemoteFileAPI
     {
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetWebStatusCode(object url, int timeout) { return null; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string[] getUrlFileToStringArray(object strURL) { return null; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string getUrlFileToString(object strURL) { return null; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static uint GetUrlFileContentLength(object url) { return 0; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static byte[] GetUrlFileToBytes(object Url) { return null; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void DownLoadBinFile(object Url, object FileName)
+        public static void DownLoadBinFile(string Url, string FileName)
         {
-            SaveBinaryFile(System.Net.WebRequest.Create((string)Url).GetResponse(), FileName);
+            SaveBinaryFile(System.Net.WebRequest.Create(Url).GetResponse(), FileName);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static bool SaveBinaryFile(object response, object FileName)
+        private static bool SaveBinaryFile(System.Net.WebResponse response, string FileName)
         {
-            using (System.Net.WebResponse webResponse = (System.Net.WebResponse)response)
-            using (System.IO.FileStream file = System.IO.File.Create((string)FileName))
+            using (response)
+            using (System.IO.FileStream file = System.IO.File.Create(FileName))
             {
-                webResponse.GetResponseStream().CopyTo(file);
+                response.GetResponseStream().CopyTo(file);
             }
             return true;
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -17,7 +16,6 @@ namespace VelsaBex
         private Button button2;
         private Button button1;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public SoftWareUpdatePrompt(List<string> updainfo)
         {
             InitializeComponent();
@@ -30,27 +28,23 @@ namespace VelsaBex
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void button1_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;
             Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void button2_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SoftWareUpdatePrompt_FormClosing(object sender, FormClosingEventArgs e)
         {
             isprompt = checkBox1.Checked;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -60,7 +54,6 @@ namespace VelsaBex
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.label2 = new Label();
