@@ -161,7 +161,7 @@ namespace VelsaBex
             this.initParameters();
             DalraNix.LanguageOption.Dictionary.formlanguage(this, DalraNix.LanguageOption.Dictionary.LanguageType);
         }
-        private void FormSample_MouseWheel(object sender, MouseEventArgs e)
+        private void DeviceFileViewForm_MouseWheel(object sender, MouseEventArgs e)
         {
             //滚轮滚动参数面板
             this.paramPanel.AutoScrollPosition = new Point(0, -this.paramPanel.AutoScrollPosition.Y - e.Delta);
@@ -1070,7 +1070,7 @@ namespace VelsaBex
             this.Name = "DeviceFileViewForm";
             this.StartPosition = FormStartPosition.CenterParent;
             this.FormClosed += new FormClosedEventHandler(this.DeviceFileViewForm_FormClosed);
-            this.MouseWheel += new MouseEventHandler(this.FormSample_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(this.DeviceFileViewForm_MouseWheel);
             this.groupBox6.ResumeLayout(false);
             this.paramPanel.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);

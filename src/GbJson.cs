@@ -42,8 +42,8 @@ namespace VelsaBex
             List<GbJsonParaObject> list = new List<GbJsonParaObject>();
             for (IntPtr p; (p = dll.Get_Json_DevInfo((uint)list.Count)) != IntPtr.Zero; )
             {
-                string[] ss = Marshal.PtrToStringAnsi(p).Split(',');
-                list.Add(new GbJsonParaObject { deviceType = ss[0], deviceFWMaxVersion = ss[1], onlineUpdaterAddr = ss[2], fileLength = uint.Parse(ss[3]) });
+                string[] fields = Marshal.PtrToStringAnsi(p).Split(',');
+                list.Add(new GbJsonParaObject { deviceType = fields[0], deviceFWMaxVersion = fields[1], onlineUpdaterAddr = fields[2], fileLength = uint.Parse(fields[3]) });
             }
             this.deviceList = list.ToArray();
             this.deviceNumber = this.deviceList.Length;

@@ -130,7 +130,7 @@ namespace VelsaBex
         /// <summary>
         /// 烧录进度(progreeDelegate, 工作线程): 进度条; 传输完成后恢复开始按钮
         /// </summary>
-        private void ManufacturedDevice_FujianSetting(int progress)
+        private void fileSendProgressChanged(int progress)
         {
             this.changeFileProgress(progress);
             this.Invoke(new Action(() => this.startProgramBtn.Enabled = progress >= this.fileSendProgressBar.Maximum));
@@ -139,7 +139,7 @@ namespace VelsaBex
         /// <summary>
         /// 开始烧录: 进度条清零并显示
         /// </summary>
-        private void anaylsisParameterConfig()
+        private void showFileSendProgress()
         {
             this.changeFileProgress(0);
             this.fileSendProgressBar.Visible = true;

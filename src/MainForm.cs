@@ -234,10 +234,10 @@ namespace VelsaBex
 
             if (networksoftwareversion != SoftwareVersion)
             {
-                string doct = "<item>";
-                string dord = "</item>";
-                uint docti = 0;
-                uint dordi = 0;
+                string itemStart = "<item>";
+                string itemEnd = "</item>";
+                uint itemStartIndex = 0;
+                uint itemEndIndex = 0;
 
                 XmlNode Node = xn.SelectSingleNode("UpdateInfo");
                 foreach (XmlNode item in Node.ChildNodes)
@@ -255,15 +255,15 @@ namespace VelsaBex
                         strnewVersionInfo = item.InnerText;
                         while (true)
                         {
-                            docti = (uint)strnewVersionInfo.IndexOf(doct);
-                            if (docti == 0xffffffff)
+                            itemStartIndex = (uint)strnewVersionInfo.IndexOf(itemStart);
+                            if (itemStartIndex == 0xffffffff)
                             {
                                 break;
                             }
-                            dordi = (uint)strnewVersionInfo.IndexOf(dord);
-                            UpdateInfo.Add(strnewVersionInfo.Substring((int)docti + doct.Length, (int)dordi - 1 - ((int)docti + doct.Length)));
+                            itemEndIndex = (uint)strnewVersionInfo.IndexOf(itemEnd);
+                            UpdateInfo.Add(strnewVersionInfo.Substring((int)itemStartIndex + itemStart.Length, (int)itemEndIndex - 1 - ((int)itemStartIndex + itemStart.Length)));
                             UpdateInfo.Add("\r\n");
-                            strnewVersionInfo = strnewVersionInfo.Substring((int)dordi + dord.Length, (int)(strnewVersionInfo.Length - (dordi + dord.Length)));
+                            strnewVersionInfo = strnewVersionInfo.Substring((int)itemEndIndex + itemEnd.Length, (int)(strnewVersionInfo.Length - (itemEndIndex + itemEnd.Length)));
                         }
                     }
                     else
@@ -324,7 +324,7 @@ namespace VelsaBex
             try
             {
                 VersionUpdateHelper updateHelper = new VersionUpdateHelper();
-                updateHelper.it = this;
+                updateHelper.mainForm = this;
                 updateHelper.DoUpdate(SoftwareURL);
             }
             catch (Exception e)
@@ -942,7 +942,7 @@ namespace VelsaBex
                     {
                         icID.modelId = Convert.ToUInt16(cNode.InnerText);
                     }
-                    bool doFlag = false;
+                    bool alreadyListed = false;
                     for (int i = 0; i < Cmb_ICList.Count; i++)
                     {
                         if ((icID.manufacturerId == Cmb_ICList[i].manufacturerId)
@@ -952,12 +952,12 @@ namespace VelsaBex
                             {
                                 if (Cmb_ICList[i].availableModelId[icID.modelId] == icID.name)
                                 {
-                                    doFlag = true;
+                                    alreadyListed = true;
                                 }
                             }
                         }
                     }
-                    if (doFlag)
+                    if (alreadyListed)
                     {
                         continue;
                     }
@@ -1095,7 +1095,7 @@ namespace VelsaBex
             cmb_SwdSpeed.SelectedIndex = _swdSpeed;
             cmb_VoltageLevel.SelectedIndex = _voltageLevel;
             cb_isConfigRead.Checked = manageProtocal.isConfigRead;
-            this.txb_ConfigNote.Text = System.Text.ASCIIEncoding.UTF8.GetString(this.ParameterConfigObject.ConfigReadNote);
+            this.txb_ConfigNote.Text = Encoding.UTF8.GetString(this.ParameterConfigObject.ConfigReadNote);
         }
         private void DefaultConfig()
         {
@@ -1286,11 +1286,11 @@ namespace VelsaBex
                 {
                     if (this.gbJsonParaObject.deviceType.Equals(this.gbDllControlObject.deviceList[i].deviceType))
                     {
-                        string[] ss = Marshal.PtrToStringAnsi(gbDll.Get_Json_DevInfo((uint)i)).ToString().Split(',');
-                        this.gbJsonParaObject.deviceType = ss[0];
-                        this.gbJsonParaObject.deviceFWMaxVersion = ss[1];
-                        this.gbJsonParaObject.onlineUpdaterAddr = ss[2];
-                        this.gbJsonParaObject.fileLength = uint.Parse(ss[3]);
+                        string[] fields = Marshal.PtrToStringAnsi(gbDll.Get_Json_DevInfo((uint)i)).ToString().Split(',');
+                        this.gbJsonParaObject.deviceType = fields[0];
+                        this.gbJsonParaObject.deviceFWMaxVersion = fields[1];
+                        this.gbJsonParaObject.onlineUpdaterAddr = fields[2];
+                        this.gbJsonParaObject.fileLength = uint.Parse(fields[3]);
                         this.gbDllControlObject.deviceList[i] = this.gbJsonParaObject;
                         break;
                     }
@@ -1927,11 +1927,11 @@ namespace VelsaBex
             {
                 if (txb_ConfigNote.Text.Length <= 18)
                 {
-                    ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text);
+                    ParameterConfigObject.ConfigReadNote = Encoding.UTF8.GetBytes(txb_ConfigNote.Text);
                 }
                 else
                 {
-                    ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text.Substring(txb_ConfigNote.Text.Length - 18, 18));
+                    ParameterConfigObject.ConfigReadNote = Encoding.UTF8.GetBytes(txb_ConfigNote.Text.Substring(txb_ConfigNote.Text.Length - 18, 18));
                     MessageTip(commandManager.GetCommand("TIP_CONFIGNOTE").Desc[LanguageType], commandManager.GetCommand("TIP_HINT").Desc[LanguageType], "OK");
                 }
             }
@@ -1939,11 +1939,11 @@ namespace VelsaBex
             {
                 if (txb_ConfigNote.Text.Length <= 3)
                 {
-                    ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text);
+                    ParameterConfigObject.ConfigReadNote = Encoding.UTF8.GetBytes(txb_ConfigNote.Text);
                 }
                 else
                 {
-                    ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes(txb_ConfigNote.Text.Substring(txb_ConfigNote.Text.Length - 3, 3));
+                    ParameterConfigObject.ConfigReadNote = Encoding.UTF8.GetBytes(txb_ConfigNote.Text.Substring(txb_ConfigNote.Text.Length - 3, 3));
                     MessageTip(commandManager.GetCommand("TIP_CONFIGNOTE").Desc[LanguageType], commandManager.GetCommand("TIP_HINT").Desc[LanguageType], "OK");
                 }
             }
@@ -1983,7 +1983,7 @@ namespace VelsaBex
             }
             if (this.cmb_SwdSpeed.Enabled == true)
             {
-                this.anaylsisParameterConfig();
+                this.showFileSendProgress();
             }
         }
 
@@ -2065,7 +2065,7 @@ namespace VelsaBex
                     return false;
                 }
                 this.startProgramBtn.Enabled = false;
-                progreeDelegate = this.ManufacturedDevice_FujianSetting;
+                progreeDelegate = this.fileSendProgressChanged;
                 ret = this.startUploadFilePrograme();
                 if (ret == 0)
                 {
@@ -2222,7 +2222,7 @@ namespace VelsaBex
                     SelectedDeviceIndex = this.deviceLists.FindString(this.commandManager.GetCommand("MAIN_DEVICE_BOOTLOADER").Desc[LanguageType]);
                     this.deviceLists.SelectedIndex = this.SelectedDeviceIndex;
                     Cmb_ICID = new Cmb_ICID();
-                    this.ParameterConfigObject.ConfigReadNote = System.Text.ASCIIEncoding.UTF8.GetBytes("BOOTLOADER");
+                    this.ParameterConfigObject.ConfigReadNote = Encoding.UTF8.GetBytes("BOOTLOADER");
                 }
                 else
                 {
@@ -2268,7 +2268,7 @@ namespace VelsaBex
                     this.appendLog(0, 10, String.Format(commandManager.GetCommand("VIEW_FIRMWARE_TYPE").Desc[LanguageType]));
                 }
                 this.txb_ConfigNote.Text =
-                System.Text.ASCIIEncoding.UTF8.GetString((byte[])this.ParameterConfigObject.ConfigReadNote.Clone());
+                Encoding.UTF8.GetString((byte[])this.ParameterConfigObject.ConfigReadNote.Clone());
             }
             catch (Exception ex)
             {

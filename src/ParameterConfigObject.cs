@@ -632,12 +632,12 @@ namespace VelsaBex
             set { machinesignal = value; }
         }
 
-        private uint CRC32;
+        private uint crc32;
 
-        public uint CRC321
+        public uint CRC32
         {
-            get { return CRC32; }
-            set { CRC32 = value; }
+            get { return crc32; }
+            set { crc32 = value; }
         }
 
         private byte[] remotlSerialNumList;

@@ -9,7 +9,7 @@ using Xunit;
 namespace VelsaBex.Tests
 {
     /// <summary>
-    /// Jobs 12 to 15: the option-byte, rolling-code, UID encryption and UID range dialogs.
+    /// The option-byte, rolling-code, UID encryption and UID range dialogs.
     /// </summary>
     public class DialogsTests
     {

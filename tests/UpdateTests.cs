@@ -12,7 +12,7 @@ using Xunit;
 namespace VelsaBex.Tests
 {
     /// <summary>
-    /// Jobs 10 and 11: software update check against a server on 127.0.0.1 (SoftwareURLStr of tests/App.config), box firmware update.
+    /// Software update check against a server on 127.0.0.1 (SoftwareURLStr of tests/App.config), box firmware update.
     /// </summary>
     public class UpdateTests
     {

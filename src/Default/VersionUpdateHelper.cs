@@ -8,11 +8,11 @@ namespace VelsaBex.Default.DalraNix
     /// </summary>
     class VersionUpdateHelper
     {
-        public MainForm it;
+        public MainForm mainForm;
 
         public void DoUpdate(string url)
         {
-            if (new SoftWareUpdatePrompt(it.UpdateInfo).ShowDialog(it) == DialogResult.OK)
+            if (new SoftWareUpdatePrompt(mainForm.UpdateInfo).ShowDialog(mainForm) == DialogResult.OK)
             {
                 RemoteFileAPI.DownLoadBinFile(url, Application.StartupPath + "/" + Path.GetFileName(url));
             }
