@@ -183,7 +183,7 @@ namespace VelsaBex
             {
                 MemoryStream m = new MemoryStream();
                 layout.Value(new BinaryWriter(m));
-                if (sendSetCommand(layout.Key, m.ToArray()) != 0x41)
+                if (sendSetCommand(layout.Key, m.ToArray()) != PME_MACRODEFINE.STATUS_RESPOND)
                 {
                     return;
                 }

@@ -66,7 +66,7 @@ namespace VelsaBex
                 return;
             }
             REMOTE_PASSTYPE = this.activationRemotSN.SelectedIndex == 1 ? (this.cb_RemoteEncrypt.Checked ? 2 : 3) : (this.cb_RemoteEncrypt.Checked ? 1 : 0);
-            if (remoteFileHander(dialog.FileName, RemoteFileKey, null) != 0x41)
+            if (remoteFileHander(dialog.FileName, RemoteFileKey, null) != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 MessageTip(commandManager.GetCommand("SET_PARAMETER_FAILURE").Desc[LanguageType], commandManager.GetCommand("TIP_TILTE").Desc[LanguageType], "OK");
                 return;
@@ -162,10 +162,10 @@ namespace VelsaBex
             byte[] ic = new byte[10];
             Array.Copy(buffer, 6, ic, 0, 6);
             BitConverter.GetBytes(buffer[6] == 0xff && buffer[7] == 0xff ? 0xffffffff : (uint)((buffer[6] << 24) | (buffer[8] << 16) | (buffer[11] << 8) | buffer[10])).CopyTo(ic, 6);
-            if (sendSetCommand(CMD.CMD_SET_SWD_SPEED, new byte[] { buffer[0] }) != 0x41
-                || sendSetCommand(CMD.CMD_SET_VOLTAGE, new byte[] { buffer[1] }) != 0x41
-                || sendSetCommand(CMD.CMD_SET_NEED_CHECK, new byte[] { buffer[2], buffer[3] }) != 0x41
-                || sendSetCommand(CMD.CMD_SET_IC_INFORMATION, ic) != 0x41)
+            if (sendSetCommand(CMD.CMD_SET_SWD_SPEED, new byte[] { buffer[0] }) != PME_MACRODEFINE.STATUS_RESPOND
+                || sendSetCommand(CMD.CMD_SET_VOLTAGE, new byte[] { buffer[1] }) != PME_MACRODEFINE.STATUS_RESPOND
+                || sendSetCommand(CMD.CMD_SET_NEED_CHECK, new byte[] { buffer[2], buffer[3] }) != PME_MACRODEFINE.STATUS_RESPOND
+                || sendSetCommand(CMD.CMD_SET_IC_INFORMATION, ic) != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return 0;
             }
@@ -177,7 +177,7 @@ namespace VelsaBex
         /// </summary>
         private int sendQueryCommand_CMD_SET_REMOTE_FILE()
         {
-            if (sendSetCommand(CMD.CMD_SET_REMOTE_FILE, new byte[] { new byte[] { 4, 2, 1, 3 }[REMOTE_PASSTYPE] }) != 0x41)
+            if (sendSetCommand(CMD.CMD_SET_REMOTE_FILE, new byte[] { new byte[] { 4, 2, 1, 3 }[REMOTE_PASSTYPE] }) != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return 0;
             }

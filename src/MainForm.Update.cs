@@ -30,7 +30,7 @@ namespace VelsaBex
 
         public DateTime SoftworeLastTime
         {
-            get { return System.IO.File.GetLastWriteTime(System.Reflection.Assembly.GetExecutingAssembly().Location); }
+            get { return File.GetLastWriteTime(System.Reflection.Assembly.GetExecutingAssembly().Location); }
         }
 
         private void setgbDeviceCode(int code)

@@ -22,7 +22,6 @@ namespace VelsaBex
     public partial class MainForm : Form
     {
         public string networksoftwareversion = "";
-        public string newworkSoftwareversion = "";
         public string SoftwareURL = "";
         public List<string> UpdateInfo = null;//记录每一个版本的更新记录
 
@@ -133,13 +132,11 @@ namespace VelsaBex
                 }
                 else if (REMOTE_PASSTYPE == 2)
                 {
-                    string s = "远程文件生成加密文件并锁定！\r\n【SN:" + SNStr + "】";
-                    return s;
+                    return "远程文件生成加密文件并锁定！\r\n【SN:" + SNStr + "】";
                 }
                 else if (REMOTE_PASSTYPE == 3)
                 {
-                    string s = "远程文件生成不加密文件并锁定！\r\n【SN:" + SNStr + "】";
-                    return s;
+                    return "远程文件生成不加密文件并锁定！\r\n【SN:" + SNStr + "】";
                 }
 
                 return "";
@@ -148,8 +145,6 @@ namespace VelsaBex
         //自动在线更新
         public void CheckSoftwareUpdate()
         {
-            string versionFilePath = "";
-            string versionFileName = "";
             string SystemUpdateFile = Application.StartupPath + "/" + "SoftwareVersionInfo.xml";
             UpdateInfo = new List<string>();
 
@@ -160,23 +155,18 @@ namespace VelsaBex
             #region 获取服务器 软件升级文件SoftwareVersionInfo.xml
             try
             {
-                string S_updatestr = urlStr + "SoftwareVersionInfo.xml";
-                HttpWebRequest hwqHttpWebRequest = (HttpWebRequest)WebRequest.Create(S_updatestr);
+                HttpWebRequest hwqHttpWebRequest = (HttpWebRequest)WebRequest.Create(urlStr + "SoftwareVersionInfo.xml");
                 StreamReader srStreamReader = new StreamReader(hwqHttpWebRequest.GetResponse().GetResponseStream(),System.Text.Encoding.UTF8);
                 string readToEnd = srStreamReader.ReadToEnd();
                 srStreamReader.Close();
 
 
-                string updatestr = Application.StartupPath + "/" + "SoftwareVersionInfo.xml";
                 StringReader stream = new StringReader(readToEnd);
                 XmlDocument xml = new XmlDocument();
-                XmlDocument xmldl = new XmlDocument();
                 xml.XmlResolver = null;
-                xmldl.XmlResolver = null;
 
                 xml.Load(stream);
-                xml.Save(updatestr);
-                xmldl.LoadXml(readToEnd);
+                xml.Save(SystemUpdateFile);
             }
             catch(Exception e)
             {
@@ -203,9 +193,7 @@ namespace VelsaBex
             {
                 if (node.Name == "DownFileName")
                 {
-                    versionFilePath = urlStr + node.InnerText;//获取url的下载路径
                     SoftwareURL = urlStr + node.InnerText;
-                    versionFileName = node.InnerText;
                 }
                 if (node.Name == "DownCounts")
                 {
@@ -216,7 +204,6 @@ namespace VelsaBex
                 }
                 else if (node.Name == "VersionInfo")
                 {
-                    newworkSoftwareversion = node.InnerText;
                     networksoftwareversion = node.InnerText;
                 }
             }
@@ -536,7 +523,7 @@ namespace VelsaBex
             {
                 returnint = 0;
             }
-            filename = Edit_fileName.Text.ToString() + "/" + filename;
+            filename = Edit_fileName.Text + "/" + filename;
             returnint += WriteFile(filename, sbuffer, totalLength);
             return returnint;
         }
@@ -602,32 +589,32 @@ namespace VelsaBex
         public bool setParametesToDevice()
         {
             //flash erase method setting
-            if (this.setFlashEraseMethod() != 0x41)
+            if (this.setFlashEraseMethod() != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return false;
             }
             //device IC info setting
-            if (this.setIcInformation() != 0x41)
+            if (this.setIcInformation() != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return false;
             }
             //isp vdd
-            if (this.setVoltage() != 0x41)
+            if (this.setVoltage() != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return false;
             }
             //read protect level setting
-            if (this.setReadProtectLevel() != 0x41)
+            if (this.setReadProtectLevel() != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return false;
             }
             //swdSpeed
-            if (this.setSwdSpeed() != 0x41)
+            if (this.setSwdSpeed() != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return false;
             }
             //firmware transport
-            if (this.startUploadFilePrograme() != 0x41)
+            if (this.startUploadFilePrograme() != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return false;
             }
@@ -735,11 +722,11 @@ namespace VelsaBex
             for (int i = 0; i < fileListView.Items.Count; i++)
             {
                 //ADDRESS
-                if (sendCommand_CMD_SET_TRANSFER_DATA_ADDRESS(addrlist[i].AddressStart, 5000) != 0x41)
+                if (sendCommand_CMD_SET_TRANSFER_DATA_ADDRESS(addrlist[i].AddressStart, 5000) != PME_MACRODEFINE.STATUS_RESPOND)
                 {
                     return 0;
                 }
-                if (sendSetCommand(CMD.CMD_SET_FIRMWARE_NAME, Encoding.UTF8.GetBytes(fileListView.Items[i].SubItems[1].Text)) != 0x41)
+                if (sendSetCommand(CMD.CMD_SET_FIRMWARE_NAME, Encoding.UTF8.GetBytes(fileListView.Items[i].SubItems[1].Text)) != PME_MACRODEFINE.STATUS_RESPOND)
                 {
                     return 0;
                 }
@@ -760,7 +747,7 @@ namespace VelsaBex
                         break;
                     }
                     //FIRMWARE UPLOAD
-                    if (this.sendSetCommandDataPackageByDeviceProtocal(CMD.CMD_UPLOAD_FIRMWARE_DATA, currReadBytes, 5000) != 0x41)
+                    if (this.sendSetCommandDataPackageByDeviceProtocal(CMD.CMD_UPLOAD_FIRMWARE_DATA, currReadBytes, 5000) != PME_MACRODEFINE.STATUS_RESPOND)
                     {
                         return 0;
                     }
@@ -794,7 +781,7 @@ namespace VelsaBex
                 }
                 currFileSum += this.fileListViewManager.FileInfos[i].currFileCheckSum[currPkgCount];
 
-                if (sendSetCommandOnlyOneParameters(CMD.CMD_SET_CURRENT_TRANSMISSION_PACAKGE_FIRMWARE_SUMCHECK, currFileSum) != 0x41)
+                if (sendSetCommandOnlyOneParameters(CMD.CMD_SET_CURRENT_TRANSMISSION_PACAKGE_FIRMWARE_SUMCHECK, currFileSum) != PME_MACRODEFINE.STATUS_RESPOND)
                 {
                     this.appendLog(0, 10, "[" + fileListView.Items[i].SubItems[1].Text + "] " +
                         String.Format(commandManager.GetCommand("SEND_CHECKSUM_FAILURE").Desc[LanguageType], PkgSize, currFileSum.ToString("X8")));
@@ -811,10 +798,10 @@ namespace VelsaBex
                     
                 }
                 this.appendLog(0, 10,"[" + fileListView.Items[i].SubItems[1].Text + "] " +
-                    String.Format(commandManager.GetCommand("PROGRAMMING_SUCCESS").Desc[LanguageType]));
+                    commandManager.GetCommand("PROGRAMMING_SUCCESS").Desc[LanguageType]);
 
             }
-            return 0x41;
+            return PME_MACRODEFINE.STATUS_RESPOND;
         }
         public int remoteFileHander(string fileName, string key, List<FirmWareInfoObj> remoteFileList)
         {
@@ -1286,7 +1273,7 @@ namespace VelsaBex
                 {
                     if (this.gbJsonParaObject.deviceType.Equals(this.gbDllControlObject.deviceList[i].deviceType))
                     {
-                        string[] fields = Marshal.PtrToStringAnsi(gbDll.Get_Json_DevInfo((uint)i)).ToString().Split(',');
+                        string[] fields = Marshal.PtrToStringAnsi(gbDll.Get_Json_DevInfo((uint)i)).Split(',');
                         this.gbJsonParaObject.deviceType = fields[0];
                         this.gbJsonParaObject.deviceFWMaxVersion = fields[1];
                         this.gbJsonParaObject.onlineUpdaterAddr = fields[2];
@@ -1386,7 +1373,7 @@ namespace VelsaBex
             {
                 HidDriver.Dispose();
                 isCheckDev = false;
-                DevType = 0;
+                DevType = (int)Downloader.DevType.None;
                 changeOpenCloseButtonStatus(HidDriver.Device.IsConnected);
                 Thread.Sleep(1000);
                 isCheckDev = true;
@@ -1426,7 +1413,7 @@ namespace VelsaBex
             }
             catch
             {
-                throw new System.ArgumentException(string.Format("HID驱动打开错误", HidPath), "HidPath");
+                throw new System.ArgumentException("HID驱动打开错误", "HidPath");
             }
             appendLog(0, 20, "\r\n" + commandManager.GetCommand("MAIN_HID_CONNECTED").Desc[LanguageType] + "\"" + this.selectedHidDeviceInfo.path + "\"HID Manufacturer - " + this.HidDriver.Information.Manufacturer.UnicodeString + "\r\nHID Product      - " + this.HidDriver.Information.Product.UnicodeString);
         }
@@ -1994,7 +1981,7 @@ namespace VelsaBex
 
         private bool remoteFileAnalysis()
         {
-            sendEntity.Header = 0x08;
+            sendEntity.Header = PME_MACRODEFINE.REPORT_ID;
             if (this.manageProtocal.isbootloader == false)
             {
                 sendEntity.FunctionType = (byte)Downloader.CMD_BA[(int)Downloader.CMD_BAIndex.SET_REMOTEFILEINFO];
@@ -2004,7 +1991,7 @@ namespace VelsaBex
                 sendEntity.FunctionType = (byte)Downloader.CMD_BootLoader[(int)Downloader.CMD_BootLoaderIndex.SET_REMOTEFILEINFO];
             }
             sendEntity.ParameterArray = new byte[8] { 0x01, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-            if (sendCommand(10000) != 0x41)
+            if (sendCommand(10000) != PME_MACRODEFINE.STATUS_RESPOND)
             {
                 return false;
             }
@@ -2013,7 +2000,7 @@ namespace VelsaBex
 
         private int RemoteFileAnalysis()
         {
-            sendEntity.Header = 0x08;
+            sendEntity.Header = PME_MACRODEFINE.REPORT_ID;
             if (this.manageProtocal.isbootloader == false)
             {
                 sendEntity.FunctionType = (byte)Downloader.CMD_BA[(int)Downloader.CMD_BAIndex.SET_REMOTEFILEINFO];
@@ -2110,23 +2097,23 @@ namespace VelsaBex
 
         private void button1_Click(object sender, EventArgs e)
         {
-            sendEntity.Header = 0x08;
-            sendEntity.FunctionType = 0xBB;
+            sendEntity.Header = PME_MACRODEFINE.REPORT_ID;
+            sendEntity.FunctionType = CMD.CMD_GET_SN_DATA;
             sendEntity.ParameterArray = null;
             this.sendCommand(1000);
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            sendEntity.Header = 0x08;
-            sendEntity.FunctionType = 0x49;
+            sendEntity.Header = PME_MACRODEFINE.REPORT_ID;
+            sendEntity.FunctionType = CMD.CMD_GET_SERIAL_NUMBER;
             sendEntity.ParameterArray = null;
             this.sendCommand(1000);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            sendEntity.Header = 0x08;
+            sendEntity.Header = PME_MACRODEFINE.REPORT_ID;
             sendEntity.FunctionType = 0xB6;
             sendEntity.ParameterArray = null;
             this.sendCommand(1000);
@@ -2156,8 +2143,8 @@ namespace VelsaBex
 
         private void button7_Click(object sender, EventArgs e)
         {
-            sendEntity.Header = 0x08;
-            sendEntity.FunctionType = 0x36;
+            sendEntity.Header = PME_MACRODEFINE.REPORT_ID;
+            sendEntity.FunctionType = CMD.CMD_SET_MACHINE_SIGNAL;
             sendEntity.ParameterArray = new byte[1] { 0x01 };
             this.sendCommand(1000);
         }
@@ -2200,7 +2187,7 @@ namespace VelsaBex
                 if (ParameterConfigObject.deviceId != 0xffffffff)
                 {
                     Cmb_ICID = new Cmb_ICID((byte)(this.ParameterConfigObject.deviceId >> 24), (byte)((this.ParameterConfigObject.deviceId >> 16) & 0xff),
-                                                (ushort)((((uint)this.ParameterConfigObject.deviceId) & 0xffff)));
+                                                (ushort)(this.ParameterConfigObject.deviceId & 0xffff));
                     this.ICModelSelect_Index = 0;
 
                 }
@@ -2261,11 +2248,11 @@ namespace VelsaBex
 
                 if (this.deviceLists.SelectedIndex == -1)
                 {
-                    this.appendLog(0, 10, String.Format(commandManager.GetCommand("NO_FIRMWARE_INFO").Desc[LanguageType]));
+                    this.appendLog(0, 10, commandManager.GetCommand("NO_FIRMWARE_INFO").Desc[LanguageType]);
                 }
                 else
                 {
-                    this.appendLog(0, 10, String.Format(commandManager.GetCommand("VIEW_FIRMWARE_TYPE").Desc[LanguageType]));
+                    this.appendLog(0, 10, commandManager.GetCommand("VIEW_FIRMWARE_TYPE").Desc[LanguageType]);
                 }
                 this.txb_ConfigNote.Text =
                 Encoding.UTF8.GetString((byte[])this.ParameterConfigObject.ConfigReadNote.Clone());
@@ -2305,9 +2292,8 @@ namespace VelsaBex
 
         private void btn_FrimeUpdate_Click(object sender, EventArgs e)
         {
-            byte[] data = null;
-            data = gbDll.Get_Firmware_OfflineFW(gbDevCode);
-            uint getOfflineFW_Size = gbDll.Get_Firmware_OfflineFW_Size();
+            byte[] data = gbDll.Get_Firmware_OfflineFW(gbDevCode);
+            gbDll.Get_Firmware_OfflineFW_Size();
             if (data == null)
             {
                 MessageTip("获取离线固件失败(错误: 1); 请通知工程师！", "错误", "确认");

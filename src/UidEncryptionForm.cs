@@ -303,7 +303,7 @@ namespace VelsaBex
             else
                 startAddr = Convert.ToUInt32(UIDStartAddrTxb.Text, 16);
 
-            uint hiaddr = 0xFFu << (int)(ParamConfigObj.AddrWidth - 8);
+            uint hiaddr = 0xFFu << (ParamConfigObj.AddrWidth - 8);
             uint startAddrValue;
 
             if (UIDPwdLenTbx.SelectedIndex == 0)
@@ -351,9 +351,7 @@ namespace VelsaBex
 
         private void saveBtn_Click(object sender, EventArgs e)
         {
-            bool rslt = checkParameters();
-
-            if (rslt == false)
+            if (!checkParameters())
                 return;
 
             saveUidConstant();
@@ -364,7 +362,7 @@ namespace VelsaBex
 
         private void UidEncryptionForm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char keyChar = (int)e.KeyChar >= 97 ? (char)((int)e.KeyChar - 32) : e.KeyChar;
+            char keyChar = e.KeyChar >= 97 ? (char)(e.KeyChar - 32) : e.KeyChar;
             if ((keyChar < 0x30 || keyChar > 0x39) && keyChar != '\b')
             {
                 if (keyChar < 0x41 || keyChar > 0x46)

@@ -87,9 +87,7 @@ namespace VelsaBex
             //禁用主界面的按钮，防止误操作
             mainForm.DisableDeviceUI();
 
-            int LanguageType = 0;
-            LanguageType = mainForm.getLan();
-            switch (LanguageType)
+            switch (mainForm.getLan())
             {
                 case 0:
                     {
