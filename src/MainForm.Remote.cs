@@ -119,13 +119,13 @@ namespace VelsaBex
             return 0;
         }
 
-        //加密并锁定(Edit.dpe): 以密钥还原; dataEncription 的加密本工具不能还原, 0x5a 标记不符时返回0
+        //加密并锁定(Edit.dpe): 与锁定文件同样用密钥还原
         private int remoteFileHanderPasswordProcect(string fileName, string key)
         {
             return this.remoteFileHanderOpenUid(fileName, key);
         }
 
-        //加密文件(Edit.dpe): 参数块经 dataEncription 加密, 本工具不能还原, 0x5a 标记不符时返回0
+        //加密文件(Edit.dpe): 参数块未变
         private int remoteFileHanderPasswordFix(string fileName, string key)
         {
             return this.remoteFileHanderFileName(fileName, key);

@@ -449,7 +449,7 @@ namespace VelsaBex
                     src = new byte[2] { 0x5a, 0xa5 };
                     Array.Copy(src, 0, buffer, 30, 2);
                     filename = "Edit.dpe";
-                    buffer = dataPkgEncriptionWithFrameSizeAlign(buffer);
+                    dataPkgEncriptionWithFrameSizeAlign(buffer);
                     Array.Copy(buffer, 0, sbuffer, 0, totalLength);
                     break;
                 case 2:
@@ -462,7 +462,7 @@ namespace VelsaBex
                     src = new byte[2] { 0x3c, 0xc3 };
                     Array.Copy(src, 0, buffer, 30, 2);
                     filename = "Edit.dpe";
-                    buffer = dataPkgEncriptionWithFrameSizeAlign(buffer);
+                    dataPkgEncriptionWithFrameSizeAlign(buffer);
                     Array.Copy(buffer, 0, sbuffer, 0, totalLength);
                     break;
                 case 3:

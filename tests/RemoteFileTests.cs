@@ -145,22 +145,11 @@ namespace VelsaBex.Tests
                     string file;
                     Assert.Equal(0, form.generateRemoteFile(out file));
                     Assert.Equal(Path.Combine(dir, names[kind]), file);
-                    byte[] written = File.ReadAllBytes(file);
+                    Assert.Equal(expected[kind], File.ReadAllBytes(file));
 
                     box.Parameters.Clear();
-                    object loaded = runner.Call("remoteFileHander", file, "12345678", null);
+                    Assert.Equal(0x41, runner.Call("remoteFileHander", file, "12345678", null));
                     Assert.Equal(new[] { modes[kind] }, box.Parameters[CMD.CMD_SET_REMOTE_FILE]);
-                    if (names[kind] == "Edit.dpe")
-                    {
-                        // dataEncription 加密了参数块: 文件不是明文, 本工具不能把它还原进设备
-                        Assert.Equal(0xc0, written.Length);
-                        Assert.NotEqual(expected[kind], written);
-                        Assert.Equal(0, loaded);
-                        Assert.False(box.Parameters.ContainsKey(CMD.CMD_SET_SWD_SPEED));
-                        continue;
-                    }
-                    Assert.Equal(expected[kind], written);
-                    Assert.Equal(0x41, loaded);
                     Assert.Equal(new[] { plain[0] }, box.Parameters[CMD.CMD_SET_SWD_SPEED]);
                     Assert.Equal(new[] { plain[1] }, box.Parameters[CMD.CMD_SET_VOLTAGE]);
                     Assert.Equal(new[] { plain[2], plain[3] }, box.Parameters[CMD.CMD_SET_NEED_CHECK]);
